@@ -1,0 +1,959 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal static unsafe void blq(std.fx._Node** _Ptr)
+	{
+	}
+	internal static unsafe void blr(std.gl._Node** _Ptr)
+	{
+	}
+	internal static unsafe void blt(int* _First, int* _Last, std.fo* _Al)
+	{
+	}
+	/// <summary>
+	/// Swaps the two bytes. When both pointers are equal, the byte is left unchanged.
+	/// </summary>
+	internal static unsafe void blu(sbyte* _Left, sbyte* _Right)
+	{
+		sbyte tmp = *_Left;
+		*_Left = *_Right;
+		*_Right = tmp;
+	}
+	internal static unsafe std.go* blv(std.go* self, std.fz* other)
+	{
+		return (std.go*)self;
+	}
+	internal static unsafe std.gn* blw(std.gn* self, std.fz* other)
+	{
+		return (std.gn*)self;
+	}
+	internal static unsafe void bly(std.gl._Node* _Ptr)
+	{
+	}
+	internal static unsafe void blz(std.gl._Node** _Ptr, std.gl._Node** _Val)
+	{
+		// A null _Ptr is skipped. Otherwise one 4-byte word is copied from _Val.
+		if (_Ptr != null)
+			*(int*)_Ptr = *(int*)_Val;
+	}
+	/// <summary>
+	/// The stored address is read as 4 bytes, so this layout holds only where pointers are 32 bits.
+	/// </summary>
+	internal static unsafe VolumeInfo* bmb(VolumeInfo** _It)
+	{
+		return (VolumeInfo*)*(int*)_It;
+	}
+	internal static unsafe std.random_access_iterator_tag* bmc(std.random_access_iterator_tag* tag, VolumeInfo** first, VolumeInfo** last)
+	{
+		return (std.random_access_iterator_tag*)tag;
+	}
+	internal static unsafe std._Nonscalar_ptr_iterator_tag bmd(VolumeInfo** first, VolumeInfo** last)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return tag;
+	}
+	internal static unsafe VolumeInfo* bme(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	{
+		// The byte span is divided by 28 and multiplied back, so the result is a whole number of
+		// 28-byte elements past _Dest. For example, three elements span 84 bytes, so the result is
+		// _Dest + 84, the end of the written range.
+		VolumeInfo* end = (VolumeInfo*)((byte*)_Dest + ((byte*)_Last - (byte*)_First) / 28 * 28);
+		VolumeInfo* item = _First;
+		if (_First != _Last)
+		{
+			// One byte offset from source to destination lets a single pointer walk both ranges.
+			// The copy runs front to back, so the destination must not start inside the source
+			// range ahead of _First, or items would be overwritten before they are read.
+			int offset = (int)((byte*)_Dest - (byte*)_First);
+			VolumeInfo* names;
+			do
+			{
+				// Each 28-byte element is handled as two fields: a juce.String at offset 0 and a
+				// juce.StringArray at offset 4. Both calls get the destination first and the
+				// source second.
+				cnz((juce.String*)((byte*)item + offset), (juce.String*)item);
+				names = (VolumeInfo*)((byte*)item + 4);
+				cmu((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
+				item = (VolumeInfo*)((byte*)item + 28);
+			}
+			while (item != _Last);
+		}
+		return end;
+	}
+	/// <summary>
+	/// Every element in [_First, _Last) receives both fields of the single value _Val. An empty
+	/// range does nothing.
+	/// </summary>
+	internal static unsafe void bmh(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Val)
+	{
+		if (_First != _Last)
+		{
+			VolumeInfo* names = (VolumeInfo*)((byte*)_Val + 4);
+			do
+			{
+				cnz((juce.String*)_First, (juce.String*)_Val);
+				cmu((juce.StringArray*)((byte*)_First + 4), (juce.StringArray*)names);
+				_First = (VolumeInfo*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+	}
+	internal static unsafe std._Undefined_move_tag bmi(VolumeInfo** it)
+	{
+		std._Undefined_move_tag tag = default(std._Undefined_move_tag);
+		return tag;
+	}
+	internal static unsafe std._Scalar_ptr_iterator_tag bmk(int** first, int** last)
+	{
+		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+		return tag;
+	}
+	internal static unsafe void blt(int* _First, int* _Last, std.fo* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+	/// <summary>
+	/// Single-element form of the two-field copy, with the same field offsets 0 and 4.
+	/// </summary>
+	internal static unsafe VolumeInfo* bml(VolumeInfo* dest, VolumeInfo* src)
+	{
+		cnz((juce.String*)dest, (juce.String*)src);
+		cmu((juce.StringArray*)((byte*)dest + 4), (juce.StringArray*)((byte*)src + 4));
+		return dest;
+	}
+	internal static unsafe VolumeInfo* bmo(std.bw* _It)
+	{
+		return (VolumeInfo*)*(int*)((byte*)_It + 4);
+	}
+	internal static unsafe std._Nonscalar_ptr_iterator_tag bmp(std.bw* first, VolumeInfo** last)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return tag;
+	}
+	internal static unsafe VolumeInfo* bmb(VolumeInfo** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	{
+		return (VolumeInfo*)*(int*)_It;
+	}
+	/// <summary>
+	/// This is the forward copy of 28-byte elements without the offset trick. It returns one past
+	/// the last element written, or _Dest unchanged when the range is empty.
+	/// </summary>
+	internal static unsafe VolumeInfo* bmr(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				cnz((juce.String*)_Dest, (juce.String*)_First);
+				cmu((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_First + 4));
+				_Dest = (VolumeInfo*)((byte*)_Dest + 28);
+				_First = (VolumeInfo*)((byte*)_First + 28);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+	internal static unsafe VolumeInfo* bmt(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	{
+		// This is the backward form: _Dest is the end of the target, and the result is its start.
+		// For example, 56 bytes of source gives _Dest - 56.
+		VolumeInfo* begin = (VolumeInfo*)((byte*)_Dest - ((byte*)_Last - (byte*)_First) / 28 * 28);
+		VolumeInfo* item = _Last;
+		if (_First != _Last)
+		{
+			int offset = (int)((byte*)_Dest - (byte*)_Last);
+			VolumeInfo* names;
+			do
+			{
+				// The step back comes before the copy because _Last and _Dest are one past the
+				// end. Running back to front lets the destination overlap the upper part of the
+				// source when elements move toward higher addresses.
+				item = (VolumeInfo*)((byte*)item - 28);
+				cnz((juce.String*)((byte*)item + offset), (juce.String*)item);
+				names = (VolumeInfo*)((byte*)item + 4);
+				cmu((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
+			}
+			while (item != _First);
+		}
+		return begin;
+	}
+	internal static unsafe VolumeInfo* bmx(std.bw* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	{
+		return (VolumeInfo*)*(int*)((byte*)_It + 4);
+	}
+	internal static unsafe VolumeInfo* bmz(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				// As above, the source and destination ends are stepped back before each copy, so
+				// copying runs from the last element to the first. The returned pointer is the
+				// first element written.
+				_Last = (VolumeInfo*)((byte*)_Last - 28);
+				_Dest = (VolumeInfo*)((byte*)_Dest - 28);
+				cnz((juce.String*)_Dest, (juce.String*)_Last);
+				cmu((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_Last + 4));
+			}
+			while (_Last != _First);
+		}
+		return _Dest;
+	}
+	internal static unsafe VolumeInfo* bna(std.bw* self)
+	{
+		return (VolumeInfo*)*(int*)((byte*)self + 4);
+	}
+	internal static unsafe void bnk(DbScaningComp* self)
+	{
+		// The pointer at offset 192 is zero until the child exists, and layout is skipped in that
+		// case. The box is 66 by 21, and 33 is half of 66, so it is centred on half of cpa's
+		// value. Its top sits 36 below cpb's value, leaving 15 under the 21-high box.
+		if (*(int*)((byte*)self + 192) != 0)
+			cnb(*(int*)((byte*)self + 192), cpa((juce.Component*)self) / 2 - 33, cpb((juce.Component*)self) - 36, 66, 21);
+	}
+	internal static unsafe void bnm(DbScaningComp* self, juce.Button* button)
+	{
+		// Only the button whose pointer is stored at offset 16 reacts, and clicks from any other
+		// button are ignored.
+		if ((uint)button == (uint)*(int*)((byte*)self + 16))
+		{
+			// The negative offsets reach the Thread, Timer and Component bases of this same object
+			// from this base's pointer. They must match the class layout. The thread call comes
+			// first, then the timer call, then cpr with null.
+			cpz((juce.Thread*)((byte*)self - 80));
+			cqj((juce.Timer*)((byte*)self - 20));
+			cpr(cpc((juce.Component*)((byte*)self - 176)), null);
+		}
+	}
+	internal static unsafe void bnw(JuicerApp* self, juce.String* cmd)
+	{
+		// This runs before the theme object is built.
+		cfz(cfx());
+		JALookAndFeel* memory = (JALookAndFeel*)cqm(252U);
+		JALookAndFeel* lookAndFeel;
+		bool lookAndFeelCreated = false;
+		// The flag is set only after construction returns. If the constructor throws, the finally
+		// block frees the raw block with cqn, which must pair with cqm. If construction succeeds,
+		// the object is kept.
+		try
+		{
+			lookAndFeel = memory != null ? cfa(memory) : null;
+			lookAndFeelCreated = true;
+		}
+		finally
+		{
+			if (!lookAndFeelCreated)
+				cqn((void*)memory);
+		}
+		*(int*)((byte*)self + 28) = (int)lookAndFeel;
+		cqo((juce.LookAndFeel*)lookAndFeel);
+		DbIntegrityCheck* checkMemory = (DbIntegrityCheck*)@new(96U);
+		DbIntegrityCheck* check;
+		bool checkCreated = false;
+		// The same guard as the theme object applies, but this block comes from @new and is freed
+		// with delete. It is stored at offset 24 only when no exception occurred.
+		try
+		{
+			check = checkMemory != null ? beu(checkMemory) : null;
+			checkCreated = true;
+		}
+		finally
+		{
+			if (!checkCreated)
+				delete((void*)checkMemory);
+		}
+		*(int*)((byte*)self + 24) = (int)check;
+		cqs();
+	}
+	internal static unsafe void* bny(DbIntegrityCheck* self, uint flags)
+	{
+		// bev runs unconditionally. Memory is released only when bit 0 of flags is set, and the
+		// returned pointer must not be dereferenced after that.
+		bev(self);
+		if ((flags & 1U) != 0U)
+			delete((void*)self);
+		return (void*)self;
+	}
+	internal static unsafe void boa(JuicerApp* self)
+	{
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bob(JuicerApp* self)
+	{
+		return false;
+	}
+	internal static unsafe void boc(JuicerApp* self, juce.String* cmd)
+	{
+	}
+	internal static unsafe void delete(void* ptr, void* place)
+	{
+	}
+	internal static unsafe void ssadd(std.cj* sDst, std.cj* sSrc)
+	{
+		cqu(sDst, sSrc);
+	}
+	internal static unsafe Databasefunc* boe()
+	{
+		// The instance is created on first call and reused afterward. If @new returns null, akj
+		// stays null and the next call tries again.
+		if (akj == null)
+		{
+			Databasefunc* memory = (Databasefunc*)@new(28U);
+			Databasefunc* instance;
+			bool created = false;
+			try
+			{
+				instance = memory != null ? bog(memory) : null;
+				created = true;
+			}
+			finally
+			{
+				if (!created)
+					delete((void*)memory);
+			}
+			akj = instance;
+		}
+		return akj;
+	}
+	internal static unsafe void* bol(SqlDbConnection* self, uint flags)
+	{
+		bxg(self);
+		if ((flags & 1U) != 0U)
+			delete((void*)self);
+		return (void*)self;
+	}
+	internal static unsafe db* bfp(db* self, db* str)
+	{
+		cqu((std.cj*)self, (std.cj*)str);
+		return self;
+	}
+	/// <summary>
+	/// A negative index is clamped to 0. An index at or past the current length changes nothing.
+	/// The return value is always the length after the call.
+	/// </summary>
+	internal static unsafe int bpi(db* self, int nIdx, int nCount)
+	{
+		if (nIdx < 0)
+			nIdx = 0;
+		if (nIdx < (int)cmg((std.cj*)self))
+			cmc((std.cj*)self, (uint)nIdx, (uint)nCount);
+		return (int)cmg((std.cj*)self);
+	}
+	internal static unsafe int bpj(db* self)
+	{
+		return (int)cmg((std.cj*)self);
+	}
+	internal static unsafe std.lp.iterator* bpn(std.lp* self, std.lp.iterator* result)
+	{
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)result = (int)self;
+		return result;
+	}
+	internal static unsafe std.lo.iterator* bpt(std.lo* self, std.lo.iterator* result)
+	{
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)result = (int)self;
+		return result;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bpy(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	{
+		// Both iterators must name the same non-null owner in word 0, otherwise
+		// _invalid_parameter_noinfo is called. Only the node pointers in word 4 are then compared.
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe std.lp.iterator* bpz(std.lp.iterator* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bqc(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe void bqd(std.ma* self)
+	{
+		bub(self);
+		// After bub, the block at offset 4 is deleted and the field is zeroed, so a repeated call
+		// deletes null.
+		delete((void*)(*(int*)((byte*)self + 4)));
+		*(int*)((byte*)self + 4) = 0;
+	}
+	internal static unsafe std.ma.mc* bqf(std.ma* self, std.ma.mc* result)
+	{
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)result = (int)self;
+		return result;
+	}
+	internal static unsafe std.ma.mc* bqg(std.ma.mc* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bqj(std.ma.mb* self, std.ma.mb* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe void bqk(std.md* self)
+	{
+		bsh(self);
+	}
+	internal static unsafe std.md.mf* bqm(std.md* self, std.md.mf* result)
+	{
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)result = (int)self;
+		return result;
+	}
+	/// <summary>
+	/// The element count is kept at offset 8.
+	/// </summary>
+	internal static unsafe uint bqn(std.md* self)
+	{
+		return (uint)*(int*)((byte*)self + 8);
+	}
+	internal static unsafe std.md.mf* bqo(std.md.mf* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bqr(std.md.me* self, std.md.me* _Right)
+	{
+		// This is the equality form of the same owner check. The function just after it returns
+		// the negation.
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bqs(std.md.me* self, std.md.me* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe void bqt(std.mg* self)
+	{
+		bsl(self);
+	}
+	internal static unsafe std.mg.mi* bqv(std.mg* self, std.mg.mi* result)
+	{
+		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
+		*(int*)result = (int)self;
+		return result;
+	}
+	internal static unsafe std.mg.mi* bqw(std.mg.mi* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bqz(std.mg.mh* self, std.mg.mh* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe db* bfo(db* self, char* pW)
+	{
+		ssasn((std.cj*)self, pW);
+		return self;
+	}
+	internal static unsafe void brb(std.lp* self, std.ms._Node* _Rootnode)
+	{
+		std.ms._Node* node = _Rootnode;
+		// A nonzero byte at offset 45 marks a node that ends the walk. An empty tree therefore
+		// does nothing.
+		if (*(sbyte*)((byte*)_Rootnode + 45) == 0)
+		{
+			do
+			{
+				// The link at offset 8 is followed by recursion and the link at offset 0 by the
+				// loop, so recursion depth grows only along the offset-8 side.
+				brb(self, (std.ms._Node*)*(int*)((byte*)node + 8));
+				node = (std.ms._Node*)*(int*)node;
+				std.ml* value = (std.ml*)((byte*)_Rootnode + 12);
+				// The value at offset 12 is torn down before its node is freed. The next node is
+				// read first because the current one is deleted.
+				cly((std.cj*)value);
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((byte*)node + 45) == 0);
+		}
+	}
+	internal static unsafe std.ms._Node** brc(std.lp* self)
+	{
+		return (std.ms._Node**)*(int*)((byte*)self + 4);
+	}
+	internal static unsafe std.ms._Node** brd(std.lp* self)
+	{
+		// These return addresses inside the node held at offset 4 of self, at offsets 8 and 4 of
+		// that node.
+		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 8);
+	}
+	internal static unsafe std.ms._Node** bre(std.lp* self)
+	{
+		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 4);
+	}
+	internal static unsafe std.mm* brg(std.mm* self)
+	{
+		return (std.mm*)self;
+	}
+	internal static unsafe uint* brh(std.mt._Node* _Pnode)
+	{
+		return (uint*)((byte*)_Pnode + 12);
+	}
+	internal static unsafe std.lo.iterator* brk(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	{
+		// The lookup runs before the null check on self, and word 0 of the result is set only
+		// after that check.
+		std.mt._Node* node = btm(self, _Keyval);
+		*(int*)result = 0;
+		*(int*)((byte*)result + 4) = (int)node;
+		if (self == null)
+			_invalid_parameter_noinfo();
+		*(int*)result = (int)self;
+		return result;
+	}
+	internal static unsafe void brm(std.lo* self, std.mt._Node* _Rootnode)
+	{
+		std.mt._Node* node = _Rootnode;
+		// Same walk as above, with the end marker at offset 21. The value here needs no teardown,
+		// so nodes are freed directly.
+		if (*(sbyte*)((byte*)_Rootnode + 21) == 0)
+		{
+			do
+			{
+				brm(self, (std.mt._Node*)*(int*)((byte*)node + 8));
+				node = (std.mt._Node*)*(int*)node;
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((byte*)node + 21) == 0);
+		}
+	}
+	internal static unsafe std.mt._Node** brn(std.lo* self)
+	{
+		return (std.mt._Node**)*(int*)((byte*)self + 4);
+	}
+	internal static unsafe std.mt._Node** bro(std.lo* self)
+	{
+		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 8);
+	}
+	internal static unsafe std.mt._Node** brp(std.lo* self)
+	{
+		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 4);
+	}
+	internal static unsafe std.mu* brr(std.mu* self)
+	{
+		return (std.mu*)self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool brs(std.lr* self, uint* _Left, uint* _Right)
+	{
+		// Strict ordering: equal keys compare false both ways, so neither is placed before the
+		// other.
+		return *_Left < *_Right;
+	}
+	/// <summary>
+	/// Word 0 stays zero until the owner is checked. A null owner calls _invalid_parameter_noinfo
+	/// before word 0 is written.
+	/// </summary>
+	internal static unsafe std.lo.iterator* brt(std.lo.iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.lo.iterator* bpx(std.lo.iterator* self)
+	{
+		bvg((std.lo.const_iterator*)self);
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool brv(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe std.mt._Node* brw(std.lo.const_iterator* self)
+	{
+		return (std.mt._Node*)*(int*)((byte*)self + 4);
+	}
+	/// <summary>
+	/// The pair is laid out as a key word at offset 0 and a connection pointer at offset 4.
+	/// </summary>
+	internal static unsafe std.mk* brx(std.mk* self, uint* _Val1, SqlDbConnection** _Val2)
+	{
+		*(int*)self = *(int*)_Val1;
+		*(int*)((byte*)self + 4) = *(int*)_Val2;
+		return self;
+	}
+	internal static unsafe std.lp.iterator* bpz(std.lp.iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.lp.iterator* bqb(std.lp.iterator* self)
+	{
+		bvh((std.lp.const_iterator*)self);
+		return self;
+	}
+	internal static unsafe std.lp.const_iterator* brz(std.lp.const_iterator* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bsa(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe std.nb._Node** bsb(std.nb._Node* _Pnode)
+	{
+		return (std.nb._Node**)_Pnode;
+	}
+	internal static unsafe void bsc(std.ma* self)
+	{
+		bub(self);
+		delete((void*)(*(int*)((byte*)self + 4)));
+		*(int*)((byte*)self + 4) = 0;
+	}
+	internal static unsafe std.ma.mc* bqg(std.ma.mc* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.ma.mb* bsd(std.ma.mb* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bsf(std.ma.mb* self, std.ma.mb* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe std.nc._Node** bsg(std.nc._Node* _Pnode)
+	{
+		return (std.nc._Node**)_Pnode;
+	}
+	internal static unsafe std.md.mf* bqo(std.md.mf* self, std.nc._Node* _Pnode, std.md* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.md.me* bsi(std.md.me* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	internal static unsafe std.nd._Node** bsk(std.nd._Node* _Pnode)
+	{
+		return (std.nd._Node**)_Pnode;
+	}
+	internal static unsafe std.mg.mi* bqw(std.mg.mi* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.mg.mh* bsm(std.mg.mh* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bso(std.mg.mh* self, std.mg.mh* _Right)
+	{
+		uint owner = (uint)*(int*)self;
+		if (owner == 0U || (int)owner != *(int*)_Right)
+			_invalid_parameter_noinfo();
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
+	}
+	internal static unsafe std.ne* bsp(std.ne* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	internal static unsafe std.nf* bsq(std.nf* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	internal static unsafe std.ng* bsr(std.ng* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	internal static unsafe std.nh* bss(std.nh* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+	internal static unsafe sbyte* bst(std.ms._Node* _Pnode)
+	{
+		return (sbyte*)((byte*)_Pnode + 45);
+	}
+	internal static unsafe std.ms._Node** bsu(std.ms._Node* _Pnode)
+	{
+		return (std.ms._Node**)_Pnode;
+	}
+	internal static unsafe std.ms._Node** bsv(std.ms._Node* _Pnode)
+	{
+		return (std.ms._Node**)((byte*)_Pnode + 4);
+	}
+	internal static unsafe std.ms._Node** bsw(std.ms._Node* _Pnode)
+	{
+		return (std.ms._Node**)((byte*)_Pnode + 8);
+	}
+	internal static unsafe std.ni* bsz(std.ni* self, std.lq* _Parg, std.mm* _Al)
+	{
+		std.lq arg = *_Parg;
+		return (std.ni*)self;
+	}
+	[SpecialName]
+	internal static unsafe std.mm* brg(std.mm* self, std.mm* other)
+	{
+		return (std.mm*)self;
+	}
+	internal static unsafe void bta(std.nj* self, std.ms._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+	/// <summary>
+	/// This only tears down the value at offset 12. The node memory is freed separately, and this
+	/// call must come before that free.
+	/// </summary>
+	internal static unsafe void btb(std.nj* self, std.ms._Node* _Ptr)
+	{
+		std.ml* value = (std.ml*)((byte*)_Ptr + 12);
+		cly((std.cj*)value);
+	}
+	internal static unsafe void btc(std.nk* self, std.ms._Node** _Ptr)
+	{
+	}
+	internal static unsafe sbyte* btd(std.mt._Node* _Pnode)
+	{
+		return (sbyte*)((byte*)_Pnode + 21);
+	}
+	internal static unsafe std.mt._Node** bte(std.mt._Node* _Pnode)
+	{
+		return (std.mt._Node**)_Pnode;
+	}
+	internal static unsafe std.mt._Node** btf(std.mt._Node* _Pnode)
+	{
+		return (std.mt._Node**)((byte*)_Pnode + 4);
+	}
+	internal static unsafe std.mt._Node** btg(std.mt._Node* _Pnode)
+	{
+		return (std.mt._Node**)((byte*)_Pnode + 8);
+	}
+	/// <summary>
+	/// The stored pair begins 12 bytes into the node.
+	/// </summary>
+	internal static unsafe std.mk* bth(std.mt._Node* _Pnode)
+	{
+		return (std.mk*)((byte*)_Pnode + 12);
+	}
+	internal static unsafe uint bti(std.lo* self)
+	{
+		return (uint)*(int*)((byte*)self + 8);
+	}
+	internal static unsafe std.lo.iterator* btj(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	{
+		std.mt._Node* node = bvc(self, _Keyval);
+		*(int*)result = 0;
+		*(int*)((byte*)result + 4) = (int)node;
+		if (self == null)
+			_invalid_parameter_noinfo();
+		*(int*)result = (int)self;
+		return result;
+	}
+	internal static unsafe std.nm* bto(std.nm* self, std.lr* _Parg, std.mu* _Al)
+	{
+		std.lr arg = *_Parg;
+		return self;
+	}
+	internal static unsafe uint* btp(std.mk* _Val)
+	{
+		return (uint*)_Val;
+	}
+	[SpecialName]
+	internal static unsafe std.mu* brr(std.mu* self, std.mu* other)
+	{
+		return (std.mu*)self;
+	}
+	internal static unsafe void btq(std.no* self, std.mt._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+	internal static unsafe void btr(std.no* self, std.mt._Node* _Ptr)
+	{
+	}
+	internal static unsafe void bts(std.np* self, std.mt._Node** _Ptr)
+	{
+	}
+	internal static unsafe std.lo.iterator* brt(std.lo.iterator* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+	internal static unsafe std.lo.iterator* btt(std.lo.iterator* self)
+	{
+		bvy((std.lo.const_iterator*)self);
+		return self;
+	}
+	internal static unsafe std.lo.const_iterator* btu(std.lo.const_iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.lo.const_iterator* btw(std.lo.const_iterator* self)
+	{
+		bvg(self);
+		return self;
+	}
+	internal static unsafe std.lp.const_iterator* brz(std.lp.const_iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.lp.const_iterator* bty(std.lp.const_iterator* self)
+	{
+		bvh(self);
+		return self;
+	}
+	internal static unsafe std.nb._Node** btz(std.nb._Node* _Pnode)
+	{
+		return (std.nb._Node**)((byte*)_Pnode + 4);
+	}
+	internal static unsafe db* bua(std.nb._Node* _Pnode)
+	{
+		return (db*)((byte*)_Pnode + 8);
+	}
+	internal static unsafe void buc(std.nq* self, std.nb._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+	internal static unsafe void bud(std.nr* self, std.nb._Node** _Ptr)
+	{
+	}
+	internal static unsafe std.ma.mb* bsd(std.ma.mb* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.nc._Node** buf(std.nc._Node* _Pnode)
+	{
+		return (std.nc._Node**)((byte*)_Pnode + 4);
+	}
+	internal static unsafe Criteria** bug(std.nc._Node* _Pnode)
+	{
+		return (Criteria**)((byte*)_Pnode + 8);
+	}
+	internal static unsafe void bui(std.ns* self, std.nc._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+	internal static unsafe void buj(std.nt* self, std.nc._Node** _Ptr)
+	{
+	}
+	internal static unsafe std.md.me* bsi(std.md.me* self, std.nc._Node* _Pnode, std.md* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.nd._Node** bul(std.nd._Node* _Pnode)
+	{
+		return (std.nd._Node**)((byte*)_Pnode + 4);
+	}
+	internal static unsafe InsertItem** bum(std.nd._Node* _Pnode)
+	{
+		return (InsertItem**)((byte*)_Pnode + 8);
+	}
+	internal static unsafe void buo(std.nu* self, std.nd._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+	internal static unsafe void bup(std.nv* self, std.nd._Node** _Ptr)
+	{
+	}
+	internal static unsafe std.mg.mh* bsm(std.mg.mh* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+}
