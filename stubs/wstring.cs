@@ -1,0 +1,54 @@
+// Stand-in for MSVC's std::wstring members that Module1 calls (length, erase, append, destructor)
+// and for the CStdString helper ssasn, over a layout of its own: word 0 the address of a
+// null-terminated UTF-16 block, 0 when empty; word 4 the length. All zero is the empty string.
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// The string becomes the two runs of text one after the other, in a new block. The old block is
+	/// freed only after the copy, so either run may lie inside it.
+	/// </summary>
+	private static unsafe void wstringAssign(std.cj* self, char* first, uint firstLength, char* second, uint secondLength)
+	{
+		uint length = firstLength + secondLength;
+		char* text = length == 0U ? null : (char*)@new((length + 1U) * 2U);
+		if (length != 0U)
+		{
+			new Span<char>(first, (int)firstLength).CopyTo(new Span<char>(text, (int)length));
+			new Span<char>(second, (int)secondLength).CopyTo(new Span<char>(text + firstLength, (int)secondLength));
+		}
+		delete((void*)*(int*)self);
+		*(int*)self = (int)text;
+		*(int*)((byte*)self + 4) = (int)length;
+	}
+	internal static unsafe uint cmg(std.cj* self)
+	{
+		return (uint)*(int*)((byte*)self + 4);
+	}
+	internal static unsafe std.cj* cmc(std.cj* self, uint pos, uint count)
+	{
+		uint length = cmg(self);
+		if (count > length - pos)
+			count = length - pos;
+		char* text = (char*)*(int*)self;
+		wstringAssign(self, text, pos, text + pos + count, length - pos - count);
+		return self;
+	}
+	internal static unsafe std.cj* cqu(std.cj* dst, std.cj* src)
+	{
+		wstringAssign(dst, (char*)*(int*)dst, cmg(dst), (char*)*(int*)src, cmg(src));
+		return dst;
+	}
+	internal static unsafe void cly(std.cj* self)
+	{
+		delete((void*)*(int*)self);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+	}
+	internal static unsafe void ssasn(std.cj* sDst, char* pW)
+	{
+		wstringAssign(sDst, pW, (uint)MemoryMarshal.CreateReadOnlySpanFromNullTerminated(pW).Length, null, 0U);
+	}
+}

@@ -1,0 +1,144 @@
+using System;
+using Xunit;
+using static Memory;
+
+public unsafe class MapListTests
+{
+	// The connection map holds the keys 10, 20 and 30.
+	private static std.lo* Connections(out byte*[] nodes)
+	{
+		byte* map = Tree(24U, 21, out nodes);
+		for (int i = 0; i < 3; i++)
+			*(uint*)(nodes[i] + 12) = (uint)(10 * i + 10);
+		return (std.lo*)map;
+	}
+
+	[Fact]
+	public void LowerAndUpperBound()
+	{
+		std.lo* map = Connections(out byte*[] nodes);
+		std.lo.iterator it;
+		uint key = 20U;
+		Assert.True(Module1.brk(map, &it, &key) == &it);
+		Assert.Equal((int)map, Word(&it, 0));
+		Assert.Equal((int)nodes[1], Word(&it, 4));
+		Module1.btj(map, &it, &key);
+		Assert.Equal((int)nodes[2], Word(&it, 4));
+		key = 15U;
+		Module1.brk(map, &it, &key);
+		Assert.Equal((int)nodes[1], Word(&it, 4));
+		Module1.btj(map, &it, &key);
+		Assert.Equal((int)nodes[1], Word(&it, 4));
+		key = 35U;
+		Module1.brk(map, &it, &key);
+		Assert.Equal(Word(map, 4), Word(&it, 4));
+		Module1.btj(map, &it, &key);
+		Assert.Equal(Word(map, 4), Word(&it, 4));
+	}
+
+	[Fact]
+	public void WalksForwardToEndAndBackFromEnd()
+	{
+		std.lo* map = Connections(out byte*[] nodes);
+		std.lo.iterator* it = Module1.brt((std.lo.iterator*)Module1.@new(8U), (std.mt._Node*)nodes[0], map);
+		std.lo.iterator* end = Module1.bpt(map, (std.lo.iterator*)Module1.@new(8U));
+		foreach (byte* node in new[] { nodes[1], nodes[2] })
+		{
+			Module1.bpx(it);
+			Assert.Equal((int)node, Word(it, 4));
+			Assert.True(Module1.bpy((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		}
+		Module1.bpx(it);
+		Assert.True(Module1.brv((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.bpx(it));
+		foreach (byte* node in new[] { nodes[2], nodes[1], nodes[0] })
+		{
+			Module1.btt(it);
+			Assert.Equal((int)node, Word(it, 4));
+		}
+		Assert.Throws<InvalidOperationException>(() => Module1.btt(it));
+	}
+
+	[Fact]
+	public void IteratorsWithoutOrOfAnotherOwnerAreInvalid()
+	{
+		std.lo* map = Connections(out byte*[] nodes);
+		std.lo* other = Connections(out _);
+		std.lo.iterator* end = Module1.bpt(map, (std.lo.iterator*)Module1.@new(8U));
+		std.lo.iterator* it = Module1.bpt(other, (std.lo.iterator*)Module1.@new(8U));
+		std.lo.iterator* loose = Module1.brt((std.lo.iterator*)Module1.@new(8U));
+		Assert.Throws<InvalidOperationException>(() => Module1.brv((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.bpy((std.lo.const_iterator*)loose, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.bpx(loose));
+		Assert.Throws<InvalidOperationException>(() => Module1.brt(loose, (std.mt._Node*)nodes[0], null));
+	}
+
+	[Fact]
+	public void ConnectionMapTeardownFreesEveryNode()
+	{
+		std.lo* map = Connections(out byte*[] nodes);
+		Module1.brm(map, (std.mt._Node*)nodes[1]);
+		Assert.True(Freed(24U, nodes));
+	}
+
+	[Fact]
+	public void NameMapWalksInOrderAndTearsDownItsKeys()
+	{
+		std.lp* map = (std.lp*)Tree(48U, 45, out byte*[] nodes);
+		byte*[] keys = new byte*[3];
+		for (int i = 0; i < 3; i++)
+		{
+			fixed (char* text = "key" + i)
+				Module1.ssasn((std.cj*)(nodes[i] + 12), text);
+			keys[i] = (byte*)Word(nodes[i], 12);
+		}
+		std.lp.iterator it;
+		Module1.bpz(&it, (std.ms._Node*)nodes[0], map);
+		Module1.bqb(&it);
+		Assert.Equal((int)nodes[1], Word(&it, 4));
+		Module1.bqb(&it);
+		Assert.Equal((int)nodes[2], Word(&it, 4));
+		Module1.bqb(&it);
+		Assert.Equal(Word(map, 4), Word(&it, 4));
+		Module1.brb(map, (std.ms._Node*)nodes[1]);
+		Assert.True(Freed(48U, nodes));
+		Assert.True(Freed(10U, keys));
+	}
+
+	[Fact]
+	public void StringListClearTearsDownValuesAndFreesTheHead()
+	{
+		std.ma* list = (std.ma*)List(36U, 2, out byte*[] blocks);
+		fixed (char* text = "disk")
+		{
+			Module1.bfo((db*)(blocks[0] + 8), text);
+			Module1.bfo((db*)(blocks[1] + 8), text);
+		}
+		byte*[] values = { (byte*)Word(blocks[0], 8), (byte*)Word(blocks[1], 8) };
+		Module1.bqd(list);
+		Assert.Equal(0, Word(list, 4));
+		Assert.Equal(0, Word(list, 8));
+		Assert.True(Freed(10U, values));
+		Assert.True(Freed(36U, blocks));
+	}
+
+	[Fact]
+	public void PointerListsCountCompareAndTearDown()
+	{
+		std.md* criteria = (std.md*)List(12U, 2, out byte*[] criteriaBlocks);
+		Assert.Equal(2U, Module1.bqn(criteria));
+		std.md.me first, again;
+		Module1.bsi(&first, (std.nc._Node*)criteriaBlocks[0], criteria);
+		Module1.bsi(&again, (std.nc._Node*)criteriaBlocks[0], criteria);
+		Assert.True(Module1.bqr(&first, &again));
+		Assert.False(Module1.bqs(&first, &again));
+		Module1.bqk(criteria);
+		Assert.Equal(0, Word(criteria, 4));
+		Assert.Equal(0, Word(criteria, 8));
+		Assert.True(Freed(12U, criteriaBlocks));
+		std.mg* items = (std.mg*)List(12U, 1, out byte*[] itemBlocks);
+		Module1.bqt(items);
+		Assert.Equal(0, Word(items, 4));
+		Assert.True(Freed(12U, itemBlocks));
+	}
+}
