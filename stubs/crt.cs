@@ -39,6 +39,7 @@ internal partial class Module1
 			new Span<byte>(block, (int)size).Clear();
 			return block;
 		}
+		// The 8-byte header, then the block rounded up to 8 bytes.
 		uint step = (size + 15U) & ~7U;
 		if (step > heapSize - heapUsed)
 			throw new OutOfMemoryException();
