@@ -1,5 +1,3 @@
-using System;
-
 internal partial class Module1
 {
 	internal static unsafe Databasefunc* akj;

@@ -110,7 +110,7 @@ internal partial class Module1
 			for (int node = *(int*)head, next; node != head; node = next)
 			{
 				next = *(int*)node;
-				delete((void*)node);
+				bui(null, (std.nc._Node*)node, 1U);
 			}
 			delete((void*)head);
 		}

@@ -62,7 +62,7 @@ internal static unsafe class Memory
 	internal static bool Freed(uint size, params byte*[] blocks)
 	{
 		var given = new System.Collections.Generic.HashSet<nint>();
-		foreach (byte* block in blocks)
+		for (int i = 0; i < blocks.Length; i++)
 			given.Add((nint)Module1.@new(size));
 		foreach (byte* block in blocks)
 			if (!given.Remove((nint)block))
