@@ -74,9 +74,9 @@ internal partial class Module1
 				// Each 28-byte element is handled as two fields: a juce.String at offset 0 and a
 				// juce.StringArray at offset 4. Both calls get the destination first and the
 				// source second.
-				cnz((juce.String*)((byte*)item + offset), (juce.String*)item);
+				Assign((juce.String*)((byte*)item + offset), (juce.String*)item);
 				names = (VolumeInfo*)((byte*)item + 4);
-				cmu((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
+				Assign((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
 				item = (VolumeInfo*)((byte*)item + 28);
 			}
 			while (item != _Last);
@@ -94,8 +94,8 @@ internal partial class Module1
 			VolumeInfo* names = (VolumeInfo*)((byte*)_Val + 4);
 			do
 			{
-				cnz((juce.String*)_First, (juce.String*)_Val);
-				cmu((juce.StringArray*)((byte*)_First + 4), (juce.StringArray*)names);
+				Assign((juce.String*)_First, (juce.String*)_Val);
+				Assign((juce.StringArray*)((byte*)_First + 4), (juce.StringArray*)names);
 				_First = (VolumeInfo*)((byte*)_First + 28);
 			}
 			while (_First != _Last);
@@ -119,8 +119,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe VolumeInfo* bml(VolumeInfo* dest, VolumeInfo* src)
 	{
-		cnz((juce.String*)dest, (juce.String*)src);
-		cmu((juce.StringArray*)((byte*)dest + 4), (juce.StringArray*)((byte*)src + 4));
+		Assign((juce.String*)dest, (juce.String*)src);
+		Assign((juce.StringArray*)((byte*)dest + 4), (juce.StringArray*)((byte*)src + 4));
 		return dest;
 	}
 	internal static unsafe VolumeInfo* bmo(std.bw* _It)
@@ -146,8 +146,8 @@ internal partial class Module1
 		{
 			do
 			{
-				cnz((juce.String*)_Dest, (juce.String*)_First);
-				cmu((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_First + 4));
+				Assign((juce.String*)_Dest, (juce.String*)_First);
+				Assign((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_First + 4));
 				_Dest = (VolumeInfo*)((byte*)_Dest + 28);
 				_First = (VolumeInfo*)((byte*)_First + 28);
 			}
@@ -171,9 +171,9 @@ internal partial class Module1
 				// end. Running back to front lets the destination overlap the upper part of the
 				// source when elements move toward higher addresses.
 				item = (VolumeInfo*)((byte*)item - 28);
-				cnz((juce.String*)((byte*)item + offset), (juce.String*)item);
+				Assign((juce.String*)((byte*)item + offset), (juce.String*)item);
 				names = (VolumeInfo*)((byte*)item + 4);
-				cmu((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
+				Assign((juce.StringArray*)((byte*)names + offset), (juce.StringArray*)names);
 			}
 			while (item != _First);
 		}
@@ -194,8 +194,8 @@ internal partial class Module1
 				// first element written.
 				_Last = (VolumeInfo*)((byte*)_Last - 28);
 				_Dest = (VolumeInfo*)((byte*)_Dest - 28);
-				cnz((juce.String*)_Dest, (juce.String*)_Last);
-				cmu((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_Last + 4));
+				Assign((juce.String*)_Dest, (juce.String*)_Last);
+				Assign((juce.StringArray*)((byte*)_Dest + 4), (juce.StringArray*)((byte*)_Last + 4));
 			}
 			while (_Last != _First);
 		}
@@ -208,10 +208,10 @@ internal partial class Module1
 	internal static unsafe void bnk(DbScaningComp* self)
 	{
 		// The pointer at offset 192 is zero until the child exists, and layout is skipped in that
-		// case. The box is 66 by 21, and 33 is half of 66, so it is centred on half of cpa's
-		// value. Its top sits 36 below cpb's value, leaving 15 under the 21-high box.
+		// case. The box is 66 by 21, and 33 is half of 66, so it is centred on half the width. Its
+		// top sits 36 above the bottom edge, leaving 15 under the 21-high box.
 		if (*(int*)((byte*)self + 192) != 0)
-			cnb(*(int*)((byte*)self + 192), cpa((juce.Component*)self) / 2 - 33, cpb((juce.Component*)self) - 36, 66, 21);
+			SetBounds(*(int*)((byte*)self + 192), GetWidth((juce.Component*)self) / 2 - 33, GetHeight((juce.Component*)self) - 36, 66, 21);
 	}
 	internal static unsafe void bnm(DbScaningComp* self, juce.Button* button)
 	{
@@ -221,22 +221,22 @@ internal partial class Module1
 		{
 			// The negative offsets reach the Thread, Timer and Component bases of this same object
 			// from this base's pointer. They must match the class layout. The thread call comes
-			// first, then the timer call, then cpr with null.
-			cpz((juce.Thread*)((byte*)self - 80));
-			cqj((juce.Timer*)((byte*)self - 20));
-			cpr(cpc((juce.Component*)((byte*)self - 176)), null);
+			// first, then the timer call, then ExitModalState with null.
+			SignalThreadShouldExit((juce.Thread*)((byte*)self - 80));
+			StopTimer((juce.Timer*)((byte*)self - 20));
+			ExitModalState(GetTopLevelComponent((juce.Component*)((byte*)self - 176)), null);
 		}
 	}
 	internal static unsafe void bnw(JuicerApp* self, juce.String* cmd)
 	{
 		// This runs before the theme object is built.
-		cfz(cfx());
-		JALookAndFeel* memory = (JALookAndFeel*)cqm(252U);
+		SetCurrentThreadAsMessageThread(GetMessageManager());
+		JALookAndFeel* memory = (JALookAndFeel*)JuceAllocate(252U);
 		JALookAndFeel* lookAndFeel;
 		bool lookAndFeelCreated = false;
 		// The flag is set only after construction returns. If the constructor throws, the finally
-		// block frees the raw block with cqn, which must pair with cqm. If construction succeeds,
-		// the object is kept.
+		// block frees the raw block with JuceFree, which must pair with JuceAllocate. If construction
+		// succeeds, the object is kept.
 		try
 		{
 			lookAndFeel = memory != null ? cfa(memory) : null;
@@ -245,10 +245,10 @@ internal partial class Module1
 		finally
 		{
 			if (!lookAndFeelCreated)
-				cqn((void*)memory);
+				JuceFree((void*)memory);
 		}
 		*(int*)((byte*)self + 28) = (int)lookAndFeel;
-		cqo((juce.LookAndFeel*)lookAndFeel);
+		SetDefaultLookAndFeel((juce.LookAndFeel*)lookAndFeel);
 		DbIntegrityCheck* checkMemory = (DbIntegrityCheck*)@new(96U);
 		DbIntegrityCheck* check;
 		bool checkCreated = false;
@@ -265,7 +265,7 @@ internal partial class Module1
 				delete((void*)checkMemory);
 		}
 		*(int*)((byte*)self + 24) = (int)check;
-		cqs();
+		Quit();
 	}
 	internal static unsafe void* bny(DbIntegrityCheck* self, uint flags)
 	{

@@ -51,19 +51,19 @@ internal partial class Module1
 		text.CopyTo(new Span<char>(block, text.Length));
 		return (int)block;
 	}
-	internal static unsafe juce.String* cnz(juce.String* dest, juce.String* src)
+	internal static unsafe juce.String* Assign(juce.String* dest, juce.String* src)
 	{
 		int copy = stringCopy(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((char*)*(int*)src));
 		delete((void*)*(int*)dest);
 		*(int*)dest = copy;
 		return dest;
 	}
-	internal static unsafe juce.StringArray* cmu(juce.StringArray* dest, juce.StringArray* src)
+	internal static unsafe juce.StringArray* Assign(juce.StringArray* dest, juce.StringArray* src)
 	{
 		int count = *(int*)((byte*)src + 4);
 		juce.String* strings = count == 0 ? null : (juce.String*)@new((uint)count * 4U);
 		for (int i = 0; i < count; i++)
-			cnz((juce.String*)((byte*)strings + i * 4), (juce.String*)(*(int*)src + i * 4));
+			Assign((juce.String*)((byte*)strings + i * 4), (juce.String*)(*(int*)src + i * 4));
 		// The old strings go only after the copy, so an array assigned to itself keeps its text.
 		juce.String* old = (juce.String*)*(int*)dest;
 		for (int i = 0; i < *(int*)((byte*)dest + 4); i++)
@@ -73,63 +73,63 @@ internal partial class Module1
 		*(int*)((byte*)dest + 4) = count;
 		return dest;
 	}
-	internal static unsafe void cnb(int component, int x, int y, int width, int height)
+	internal static unsafe void SetBounds(int component, int x, int y, int width, int height)
 	{
 		*(int*)(component + 4) = x;
 		*(int*)(component + 8) = y;
 		*(int*)(component + 12) = width;
 		*(int*)(component + 16) = height;
 	}
-	internal static unsafe int cpa(juce.Component* self)
+	internal static unsafe int GetWidth(juce.Component* self)
 	{
 		return *(int*)((byte*)self + 12);
 	}
-	internal static unsafe int cpb(juce.Component* self)
+	internal static unsafe int GetHeight(juce.Component* self)
 	{
 		return *(int*)((byte*)self + 16);
 	}
-	internal static unsafe juce.Component* cpc(juce.Component* self)
+	internal static unsafe juce.Component* GetTopLevelComponent(juce.Component* self)
 	{
 		while (*(int*)self != 0)
 			self = (juce.Component*)*(int*)self;
 		return self;
 	}
-	internal static unsafe void cpr(juce.Component* self, void* result)
+	internal static unsafe void ExitModalState(juce.Component* self, void* result)
 	{
 		*(int*)((byte*)self + 20) = 0;
 	}
-	internal static unsafe void cpz(juce.Thread* self)
+	internal static unsafe void SignalThreadShouldExit(juce.Thread* self)
 	{
 		*(int*)self = 1;
 	}
-	internal static unsafe void cqj(juce.Timer* self)
+	internal static unsafe void StopTimer(juce.Timer* self)
 	{
 		*(int*)self = 0;
 	}
-	internal static unsafe void cqo(juce.LookAndFeel* lookAndFeel)
+	internal static unsafe void SetDefaultLookAndFeel(juce.LookAndFeel* lookAndFeel)
 	{
 		defaultLookAndFeel = lookAndFeel;
 	}
-	internal static unsafe void* cqm(uint size)
+	internal static unsafe void* JuceAllocate(uint size)
 	{
 		return @new(size);
 	}
-	internal static unsafe void cqn(void* ptr)
+	internal static unsafe void JuceFree(void* ptr)
 	{
 		delete(ptr);
 	}
-	internal static unsafe juce.MessageManager* cfx()
+	internal static unsafe juce.MessageManager* GetMessageManager()
 	{
 		if (messageManager == null)
 			messageManager = (juce.MessageManager*)@new(8U);
 		return messageManager;
 	}
-	internal static unsafe void cfz(juce.MessageManager* self)
+	internal static unsafe void SetCurrentThreadAsMessageThread(juce.MessageManager* self)
 	{
 		*(int*)self = Environment.CurrentManagedThreadId;
 	}
-	internal static unsafe void cqs()
+	internal static unsafe void Quit()
 	{
-		*(int*)((byte*)cfx() + 4) = 1;
+		*(int*)((byte*)GetMessageManager() + 4) = 1;
 	}
 }

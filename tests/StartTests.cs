@@ -7,7 +7,7 @@ public unsafe class StartTests
 	[Fact]
 	public void InitialiseSetsTheThemeAndTheCheckAndAsksToQuit()
 	{
-		juce.MessageManager* messages = Module1.cfx();
+		juce.MessageManager* messages = Module1.GetMessageManager();
 		*(int*)((byte*)messages + 4) = 0;
 		JuicerApp* app = (JuicerApp*)Module1.@new(32U);
 		Module1.bnw(app, Module1.StringFromText((juce.String*)Module1.@new(4U), ""));
