@@ -292,7 +292,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ssadd(std.cj* sDst, std.cj* sSrc)
 	{
-		cqu(sDst, sSrc);
+		Append(sDst, sSrc);
 	}
 	internal static unsafe Databasefunc* boe()
 	{
@@ -324,26 +324,26 @@ internal partial class Module1
 			delete((void*)self);
 		return (void*)self;
 	}
-	internal static unsafe db* bfp(db* self, db* str)
+	internal static unsafe db* Append(db* self, db* str)
 	{
-		cqu((std.cj*)self, (std.cj*)str);
+		Append((std.cj*)self, (std.cj*)str);
 		return self;
 	}
 	/// <summary>
 	/// A negative index is clamped to 0. An index at or past the current length changes nothing.
 	/// The return value is always the length after the call.
 	/// </summary>
-	internal static unsafe int bpi(db* self, int nIdx, int nCount)
+	internal static unsafe int Erase(db* self, int nIdx, int nCount)
 	{
 		if (nIdx < 0)
 			nIdx = 0;
-		if (nIdx < (int)cmg((std.cj*)self))
-			cmc((std.cj*)self, (uint)nIdx, (uint)nCount);
-		return (int)cmg((std.cj*)self);
+		if (nIdx < (int)Length((std.cj*)self))
+			Erase((std.cj*)self, (uint)nIdx, (uint)nCount);
+		return (int)Length((std.cj*)self);
 	}
-	internal static unsafe int bpj(db* self)
+	internal static unsafe int Length(db* self)
 	{
-		return (int)cmg((std.cj*)self);
+		return (int)Length((std.cj*)self);
 	}
 	internal static unsafe std.lp.iterator* bpn(std.lp* self, std.lp.iterator* result)
 	{
@@ -474,7 +474,7 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe db* bfo(db* self, char* pW)
+	internal static unsafe db* Assign(db* self, char* pW)
 	{
 		ssasn((std.cj*)self, pW);
 		return self;
@@ -495,7 +495,7 @@ internal partial class Module1
 				std.ml* value = (std.ml*)((byte*)_Rootnode + 12);
 				// The value at offset 12 is torn down before its node is freed. The next node is
 				// read first because the current one is deleted.
-				cly((std.cj*)value);
+				Destruct((std.cj*)value);
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -779,7 +779,7 @@ internal partial class Module1
 	internal static unsafe void btb(std.nj* self, std.ms._Node* _Ptr)
 	{
 		std.ml* value = (std.ml*)((byte*)_Ptr + 12);
-		cly((std.cj*)value);
+		Destruct((std.cj*)value);
 	}
 	internal static unsafe void btc(std.nk* self, std.ms._Node** _Ptr)
 	{

@@ -93,7 +93,7 @@ internal partial class Module1
 		while ((int)node != head)
 		{
 			std.nb._Node* next = (std.nb._Node*)*(int*)node;
-			cly((std.cj*)bua(node));
+			Destruct((std.cj*)bua(node));
 			buc(null, node, 1U);
 			node = next;
 		}

@@ -23,25 +23,25 @@ internal partial class Module1
 		*(int*)self = (int)text;
 		*(int*)((byte*)self + 4) = (int)length;
 	}
-	internal static unsafe uint cmg(std.cj* self)
+	internal static unsafe uint Length(std.cj* self)
 	{
 		return (uint)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe std.cj* cmc(std.cj* self, uint pos, uint count)
+	internal static unsafe std.cj* Erase(std.cj* self, uint pos, uint count)
 	{
-		uint length = cmg(self);
+		uint length = Length(self);
 		if (count > length - pos)
 			count = length - pos;
 		char* text = (char*)*(int*)self;
 		wstringAssign(self, text, pos, text + pos + count, length - pos - count);
 		return self;
 	}
-	internal static unsafe std.cj* cqu(std.cj* dst, std.cj* src)
+	internal static unsafe std.cj* Append(std.cj* dst, std.cj* src)
 	{
-		wstringAssign(dst, (char*)*(int*)dst, cmg(dst), (char*)*(int*)src, cmg(src));
+		wstringAssign(dst, (char*)*(int*)dst, Length(dst), (char*)*(int*)src, Length(src));
 		return dst;
 	}
-	internal static unsafe void cly(std.cj* self)
+	internal static unsafe void Destruct(std.cj* self)
 	{
 		delete((void*)*(int*)self);
 		*(int*)self = 0;

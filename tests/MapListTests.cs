@@ -111,8 +111,8 @@ public unsafe class MapListTests
 		std.ma* list = (std.ma*)List(36U, 2, out byte*[] blocks);
 		fixed (char* text = "disk")
 		{
-			Module1.bfo((db*)(blocks[0] + 8), text);
-			Module1.bfo((db*)(blocks[1] + 8), text);
+			Module1.Assign((db*)(blocks[0] + 8), text);
+			Module1.Assign((db*)(blocks[1] + 8), text);
 		}
 		byte*[] values = { (byte*)Word(blocks[0], 8), (byte*)Word(blocks[1], 8) };
 		Module1.bqd(list);

@@ -7,7 +7,7 @@ public unsafe class WideStringTests
 	{
 		db* str = (db*)Module1.@new(28U);
 		fixed (char* chars = text)
-			Module1.bfo(str, chars);
+			Module1.Assign(str, chars);
 		return str;
 	}
 
@@ -16,13 +16,13 @@ public unsafe class WideStringTests
 	{
 		db* str = Db("volume");
 		Assert.Equal("volume", Text(str));
-		Assert.Equal(6, Module1.bpj(str));
+		Assert.Equal(6, Module1.Length(str));
 		fixed (char* empty = "")
-			Module1.bfo(str, empty);
-		Assert.Equal(0, Module1.bpj(str));
+			Module1.Assign(str, empty);
+		Assert.Equal(0, Module1.Length(str));
 		str = Db("x");
-		Module1.bfo(str, null);
-		Assert.Equal(0, Module1.bpj(str));
+		Module1.Assign(str, null);
+		Assert.Equal(0, Module1.Length(str));
 		Assert.Equal(0, Word(str, 0));
 	}
 
@@ -31,25 +31,25 @@ public unsafe class WideStringTests
 	{
 		db* str = Db("ab");
 		db* other = Db("cd");
-		Assert.True(Module1.bfp(str, other) == str);
+		Assert.True(Module1.Append(str, other) == str);
 		Assert.Equal("abcd", Text(str));
 		Assert.Equal("cd", Text(other));
 		Module1.ssadd((std.cj*)str, (std.cj*)str);
 		Assert.Equal("abcdabcd", Text(str));
-		Assert.Equal(8, Module1.bpj(str));
+		Assert.Equal(8, Module1.Length(str));
 	}
 
 	[Fact]
 	public void DeleteClampsTheIndexAndTheCount()
 	{
 		db* str = Db("abcdef");
-		Assert.Equal(4, Module1.bpi(str, 1, 2));
+		Assert.Equal(4, Module1.Erase(str, 1, 2));
 		Assert.Equal("adef", Text(str));
-		Assert.Equal(3, Module1.bpi(str, -5, 1));
+		Assert.Equal(3, Module1.Erase(str, -5, 1));
 		Assert.Equal("def", Text(str));
-		Assert.Equal(3, Module1.bpi(str, 3, 1));
+		Assert.Equal(3, Module1.Erase(str, 3, 1));
 		Assert.Equal("def", Text(str));
-		Assert.Equal(1, Module1.bpi(str, 1, 10));
+		Assert.Equal(1, Module1.Erase(str, 1, 10));
 		Assert.Equal("d", Text(str));
 	}
 }
