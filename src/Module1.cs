@@ -345,20 +345,20 @@ internal partial class Module1
 	{
 		return (int)Length((std.cj*)self);
 	}
-	internal static unsafe std.lp.iterator* bpn(std.lp* self, std.lp.iterator* result)
+	internal static unsafe std.lp.iterator* End(std.lp* self, std.lp.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.lo.iterator* bpt(std.lo* self, std.lo.iterator* result)
+	internal static unsafe std.lo.iterator* End(std.lo* self, std.lo.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bpy(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	internal static unsafe bool NotEqual(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
 	{
 		// Both iterators must name the same non-null owner in word 0, otherwise
 		// _invalid_parameter_noinfo is called. Only the node pointers in word 4 are then compared.
@@ -367,53 +367,53 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.lp.iterator* bpz(std.lp.iterator* self)
+	internal static unsafe std.lp.iterator* Construct(std.lp.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bqc(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	internal static unsafe bool NotEqual(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void bqd(std.ma* self)
+	internal static unsafe void Destruct(std.ma* self)
 	{
-		bub(self);
-		// After bub, the block at offset 4 is deleted and the field is zeroed, so a repeated call
+		Clear(self);
+		// After Clear, the block at offset 4 is deleted and the field is zeroed, so a repeated call
 		// deletes null.
 		delete((void*)(*(int*)((byte*)self + 4)));
 		*(int*)((byte*)self + 4) = 0;
 	}
-	internal static unsafe std.ma.mc* bqf(std.ma* self, std.ma.mc* result)
+	internal static unsafe std.ma.mc* End(std.ma* self, std.ma.mc* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.ma.mc* bqg(std.ma.mc* self)
+	internal static unsafe std.ma.mc* Construct(std.ma.mc* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bqj(std.ma.mb* self, std.ma.mb* _Right)
+	internal static unsafe bool NotEqual(std.ma.mb* self, std.ma.mb* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void bqk(std.md* self)
+	internal static unsafe void Destruct(std.md* self)
 	{
-		bsh(self);
+		Tidy(self);
 	}
-	internal static unsafe std.md.mf* bqm(std.md* self, std.md.mf* result)
+	internal static unsafe std.md.mf* End(std.md* self, std.md.mf* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
@@ -422,18 +422,18 @@ internal partial class Module1
 	/// <summary>
 	/// The element count is kept at offset 8.
 	/// </summary>
-	internal static unsafe uint bqn(std.md* self)
+	internal static unsafe uint Size(std.md* self)
 	{
 		return (uint)*(int*)((byte*)self + 8);
 	}
-	internal static unsafe std.md.mf* bqo(std.md.mf* self)
+	internal static unsafe std.md.mf* Construct(std.md.mf* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bqr(std.md.me* self, std.md.me* _Right)
+	internal static unsafe bool Equal(std.md.me* self, std.md.me* _Right)
 	{
 		// This is the equality form of the same owner check. The function just after it returns
 		// the negation.
@@ -443,31 +443,31 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bqs(std.md.me* self, std.md.me* _Right)
+	internal static unsafe bool NotEqual(std.md.me* self, std.md.me* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void bqt(std.mg* self)
+	internal static unsafe void Destruct(std.mg* self)
 	{
-		bsl(self);
+		Tidy(self);
 	}
-	internal static unsafe std.mg.mi* bqv(std.mg* self, std.mg.mi* result)
+	internal static unsafe std.mg.mi* End(std.mg* self, std.mg.mi* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.mg.mi* bqw(std.mg.mi* self)
+	internal static unsafe std.mg.mi* Construct(std.mg.mi* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bqz(std.mg.mh* self, std.mg.mh* _Right)
+	internal static unsafe bool NotEqual(std.mg.mh* self, std.mg.mh* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
@@ -479,7 +479,7 @@ internal partial class Module1
 		ssasn((std.cj*)self, pW);
 		return self;
 	}
-	internal static unsafe void brb(std.lp* self, std.ms._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.lp* self, std.ms._Node* _Rootnode)
 	{
 		std.ms._Node* node = _Rootnode;
 		// A nonzero byte at offset 45 marks a node that ends the walk. An empty tree therefore
@@ -490,7 +490,7 @@ internal partial class Module1
 			{
 				// The link at offset 8 is followed by recursion and the link at offset 0 by the
 				// loop, so recursion depth grows only along the offset-8 side.
-				brb(self, (std.ms._Node*)*(int*)((byte*)node + 8));
+				EraseSubtree(self, (std.ms._Node*)*(int*)((byte*)node + 8));
 				node = (std.ms._Node*)*(int*)node;
 				std.ml* value = (std.ml*)((byte*)_Rootnode + 12);
 				// The value at offset 12 is torn down before its node is freed. The next node is
@@ -502,33 +502,33 @@ internal partial class Module1
 			while (*(sbyte*)((byte*)node + 45) == 0);
 		}
 	}
-	internal static unsafe std.ms._Node** brc(std.lp* self)
+	internal static unsafe std.ms._Node** Leftmost(std.lp* self)
 	{
 		return (std.ms._Node**)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe std.ms._Node** brd(std.lp* self)
+	internal static unsafe std.ms._Node** Rightmost(std.lp* self)
 	{
 		// These return addresses inside the node held at offset 4 of self, at offsets 8 and 4 of
 		// that node.
 		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 8);
 	}
-	internal static unsafe std.ms._Node** bre(std.lp* self)
+	internal static unsafe std.ms._Node** Root(std.lp* self)
 	{
 		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 4);
 	}
-	internal static unsafe std.mm* brg(std.mm* self)
+	internal static unsafe std.mm* Construct(std.mm* self)
 	{
 		return (std.mm*)self;
 	}
-	internal static unsafe uint* brh(std.mt._Node* _Pnode)
+	internal static unsafe uint* Key(std.mt._Node* _Pnode)
 	{
 		return (uint*)((byte*)_Pnode + 12);
 	}
-	internal static unsafe std.lo.iterator* brk(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	internal static unsafe std.lo.iterator* LowerBound(std.lo* self, std.lo.iterator* result, uint* _Keyval)
 	{
 		// The lookup runs before the null check on self, and word 0 of the result is set only
 		// after that check.
-		std.mt._Node* node = btm(self, _Keyval);
+		std.mt._Node* node = LowerBoundNode(self, _Keyval);
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = (int)node;
 		if (self == null)
@@ -536,7 +536,7 @@ internal partial class Module1
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe void brm(std.lo* self, std.mt._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.lo* self, std.mt._Node* _Rootnode)
 	{
 		std.mt._Node* node = _Rootnode;
 		// Same walk as above, with the end marker at offset 21. The value here needs no teardown,
@@ -545,7 +545,7 @@ internal partial class Module1
 		{
 			do
 			{
-				brm(self, (std.mt._Node*)*(int*)((byte*)node + 8));
+				EraseSubtree(self, (std.mt._Node*)*(int*)((byte*)node + 8));
 				node = (std.mt._Node*)*(int*)node;
 				delete((void*)_Rootnode);
 				_Rootnode = node;
@@ -553,24 +553,24 @@ internal partial class Module1
 			while (*(sbyte*)((byte*)node + 21) == 0);
 		}
 	}
-	internal static unsafe std.mt._Node** brn(std.lo* self)
+	internal static unsafe std.mt._Node** Leftmost(std.lo* self)
 	{
 		return (std.mt._Node**)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe std.mt._Node** bro(std.lo* self)
+	internal static unsafe std.mt._Node** Rightmost(std.lo* self)
 	{
 		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 8);
 	}
-	internal static unsafe std.mt._Node** brp(std.lo* self)
+	internal static unsafe std.mt._Node** Root(std.lo* self)
 	{
 		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 4);
 	}
-	internal static unsafe std.mu* brr(std.mu* self)
+	internal static unsafe std.mu* Construct(std.mu* self)
 	{
 		return (std.mu*)self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool brs(std.lr* self, uint* _Left, uint* _Right)
+	internal static unsafe bool Less(std.lr* self, uint* _Left, uint* _Right)
 	{
 		// Strict ordering: equal keys compare false both ways, so neither is placed before the
 		// other.
@@ -580,7 +580,7 @@ internal partial class Module1
 	/// Word 0 stays zero until the owner is checked. A null owner calls _invalid_parameter_noinfo
 	/// before word 0 is written.
 	/// </summary>
-	internal static unsafe std.lo.iterator* brt(std.lo.iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
+	internal static unsafe std.lo.iterator* Construct(std.lo.iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -589,33 +589,33 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lo.iterator* bpx(std.lo.iterator* self)
+	internal static unsafe std.lo.iterator* Increment(std.lo.iterator* self)
 	{
-		bvg((std.lo.const_iterator*)self);
+		NextNode((std.lo.const_iterator*)self);
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool brv(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	internal static unsafe bool Equal(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.mt._Node* brw(std.lo.const_iterator* self)
+	internal static unsafe std.mt._Node* Node(std.lo.const_iterator* self)
 	{
 		return (std.mt._Node*)*(int*)((byte*)self + 4);
 	}
 	/// <summary>
 	/// The pair is laid out as a key word at offset 0 and a connection pointer at offset 4.
 	/// </summary>
-	internal static unsafe std.mk* brx(std.mk* self, uint* _Val1, SqlDbConnection** _Val2)
+	internal static unsafe std.mk* Construct(std.mk* self, uint* _Val1, SqlDbConnection** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((byte*)self + 4) = *(int*)_Val2;
 		return self;
 	}
-	internal static unsafe std.lp.iterator* bpz(std.lp.iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	internal static unsafe std.lp.iterator* Construct(std.lp.iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -624,36 +624,36 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lp.iterator* bqb(std.lp.iterator* self)
+	internal static unsafe std.lp.iterator* Increment(std.lp.iterator* self)
 	{
-		bvh((std.lp.const_iterator*)self);
+		NextNode((std.lp.const_iterator*)self);
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* brz(std.lp.const_iterator* self)
+	internal static unsafe std.lp.const_iterator* Construct(std.lp.const_iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bsa(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	internal static unsafe bool Equal(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.nb._Node** bsb(std.nb._Node* _Pnode)
+	internal static unsafe std.nb._Node** Next(std.nb._Node* _Pnode)
 	{
 		return (std.nb._Node**)_Pnode;
 	}
-	internal static unsafe void bsc(std.ma* self)
+	internal static unsafe void Tidy(std.ma* self)
 	{
-		bub(self);
+		Clear(self);
 		delete((void*)(*(int*)((byte*)self + 4)));
 		*(int*)((byte*)self + 4) = 0;
 	}
-	internal static unsafe std.ma.mc* bqg(std.ma.mc* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	internal static unsafe std.ma.mc* Construct(std.ma.mc* self, std.nb._Node* _Pnode, std.ma* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -662,25 +662,25 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.ma.mb* bsd(std.ma.mb* self)
+	internal static unsafe std.ma.mb* Construct(std.ma.mb* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bsf(std.ma.mb* self, std.ma.mb* _Right)
+	internal static unsafe bool Equal(std.ma.mb* self, std.ma.mb* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.nc._Node** bsg(std.nc._Node* _Pnode)
+	internal static unsafe std.nc._Node** Next(std.nc._Node* _Pnode)
 	{
 		return (std.nc._Node**)_Pnode;
 	}
-	internal static unsafe std.md.mf* bqo(std.md.mf* self, std.nc._Node* _Pnode, std.md* _Plist)
+	internal static unsafe std.md.mf* Construct(std.md.mf* self, std.nc._Node* _Pnode, std.md* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -689,17 +689,17 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.md.me* bsi(std.md.me* self)
+	internal static unsafe std.md.me* Construct(std.md.me* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.nd._Node** bsk(std.nd._Node* _Pnode)
+	internal static unsafe std.nd._Node** Next(std.nd._Node* _Pnode)
 	{
 		return (std.nd._Node**)_Pnode;
 	}
-	internal static unsafe std.mg.mi* bqw(std.mg.mi* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	internal static unsafe std.mg.mi* Construct(std.mg.mi* self, std.nd._Node* _Pnode, std.mg* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -708,67 +708,67 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.mg.mh* bsm(std.mg.mh* self)
+	internal static unsafe std.mg.mh* Construct(std.mg.mh* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bso(std.mg.mh* self, std.mg.mh* _Right)
+	internal static unsafe bool Equal(std.mg.mh* self, std.mg.mh* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.ne* bsp(std.ne* self)
+	internal static unsafe std.ne* Construct(std.ne* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	internal static unsafe std.nf* bsq(std.nf* self)
+	internal static unsafe std.nf* Construct(std.nf* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	internal static unsafe std.ng* bsr(std.ng* self)
+	internal static unsafe std.ng* Construct(std.ng* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	internal static unsafe std.nh* bss(std.nh* self)
+	internal static unsafe std.nh* Construct(std.nh* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
-	internal static unsafe sbyte* bst(std.ms._Node* _Pnode)
+	internal static unsafe sbyte* IsNil(std.ms._Node* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 45);
 	}
-	internal static unsafe std.ms._Node** bsu(std.ms._Node* _Pnode)
+	internal static unsafe std.ms._Node** Left(std.ms._Node* _Pnode)
 	{
 		return (std.ms._Node**)_Pnode;
 	}
-	internal static unsafe std.ms._Node** bsv(std.ms._Node* _Pnode)
+	internal static unsafe std.ms._Node** Parent(std.ms._Node* _Pnode)
 	{
 		return (std.ms._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe std.ms._Node** bsw(std.ms._Node* _Pnode)
+	internal static unsafe std.ms._Node** Right(std.ms._Node* _Pnode)
 	{
 		return (std.ms._Node**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe std.ni* bsz(std.ni* self, std.lq* _Parg, std.mm* _Al)
+	internal static unsafe std.ni* Construct(std.ni* self, std.lq* _Parg, std.mm* _Al)
 	{
 		std.lq arg = *_Parg;
 		return (std.ni*)self;
 	}
 	[SpecialName]
-	internal static unsafe std.mm* brg(std.mm* self, std.mm* other)
+	internal static unsafe std.mm* Construct(std.mm* self, std.mm* other)
 	{
 		return (std.mm*)self;
 	}
-	internal static unsafe void bta(std.nj* self, std.ms._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.nj* self, std.ms._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -776,44 +776,44 @@ internal partial class Module1
 	/// This only tears down the value at offset 12. The node memory is freed separately, and this
 	/// call must come before that free.
 	/// </summary>
-	internal static unsafe void btb(std.nj* self, std.ms._Node* _Ptr)
+	internal static unsafe void Destroy(std.nj* self, std.ms._Node* _Ptr)
 	{
 		std.ml* value = (std.ml*)((byte*)_Ptr + 12);
 		Destruct((std.cj*)value);
 	}
-	internal static unsafe void btc(std.nk* self, std.ms._Node** _Ptr)
+	internal static unsafe void Destroy(std.nk* self, std.ms._Node** _Ptr)
 	{
 	}
-	internal static unsafe sbyte* btd(std.mt._Node* _Pnode)
+	internal static unsafe sbyte* IsNil(std.mt._Node* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 21);
 	}
-	internal static unsafe std.mt._Node** bte(std.mt._Node* _Pnode)
+	internal static unsafe std.mt._Node** Left(std.mt._Node* _Pnode)
 	{
 		return (std.mt._Node**)_Pnode;
 	}
-	internal static unsafe std.mt._Node** btf(std.mt._Node* _Pnode)
+	internal static unsafe std.mt._Node** Parent(std.mt._Node* _Pnode)
 	{
 		return (std.mt._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe std.mt._Node** btg(std.mt._Node* _Pnode)
+	internal static unsafe std.mt._Node** Right(std.mt._Node* _Pnode)
 	{
 		return (std.mt._Node**)((byte*)_Pnode + 8);
 	}
 	/// <summary>
 	/// The stored pair begins 12 bytes into the node.
 	/// </summary>
-	internal static unsafe std.mk* bth(std.mt._Node* _Pnode)
+	internal static unsafe std.mk* Value(std.mt._Node* _Pnode)
 	{
 		return (std.mk*)((byte*)_Pnode + 12);
 	}
-	internal static unsafe uint bti(std.lo* self)
+	internal static unsafe uint Size(std.lo* self)
 	{
 		return (uint)*(int*)((byte*)self + 8);
 	}
-	internal static unsafe std.lo.iterator* btj(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	internal static unsafe std.lo.iterator* UpperBound(std.lo* self, std.lo.iterator* result, uint* _Keyval)
 	{
-		std.mt._Node* node = bvc(self, _Keyval);
+		std.mt._Node* node = UpperBoundNode(self, _Keyval);
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = (int)node;
 		if (self == null)
@@ -821,56 +821,42 @@ internal partial class Module1
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.nm* bto(std.nm* self, std.lr* _Parg, std.mu* _Al)
+	internal static unsafe std.nm* Construct(std.nm* self, std.lr* _Parg, std.mu* _Al)
 	{
 		std.lr arg = *_Parg;
 		return self;
 	}
-	internal static unsafe uint* btp(std.mk* _Val)
+	internal static unsafe uint* Key(std.mk* _Val)
 	{
 		return (uint*)_Val;
 	}
 	[SpecialName]
-	internal static unsafe std.mu* brr(std.mu* self, std.mu* other)
+	internal static unsafe std.mu* Construct(std.mu* self, std.mu* other)
 	{
 		return (std.mu*)self;
 	}
-	internal static unsafe void btq(std.no* self, std.mt._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.no* self, std.mt._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void btr(std.no* self, std.mt._Node* _Ptr)
+	internal static unsafe void Destroy(std.no* self, std.mt._Node* _Ptr)
 	{
 	}
-	internal static unsafe void bts(std.np* self, std.mt._Node** _Ptr)
+	internal static unsafe void Destroy(std.np* self, std.mt._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.lo.iterator* brt(std.lo.iterator* self)
+	internal static unsafe std.lo.iterator* Construct(std.lo.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.lo.iterator* btt(std.lo.iterator* self)
+	internal static unsafe std.lo.iterator* Decrement(std.lo.iterator* self)
 	{
-		bvy((std.lo.const_iterator*)self);
+		PreviousNode((std.lo.const_iterator*)self);
 		return self;
 	}
-	internal static unsafe std.lo.const_iterator* btu(std.lo.const_iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
-	{
-		*(int*)self = 0;
-		*(int*)((byte*)self + 4) = (int)_Pnode;
-		if (_Plist == null)
-			_invalid_parameter_noinfo();
-		*(int*)self = (int)_Plist;
-		return self;
-	}
-	internal static unsafe std.lo.const_iterator* btw(std.lo.const_iterator* self)
-	{
-		bvg(self);
-		return self;
-	}
-	internal static unsafe std.lp.const_iterator* brz(std.lp.const_iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	internal static unsafe std.lo.const_iterator* Construct(std.lo.const_iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -879,27 +865,41 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* bty(std.lp.const_iterator* self)
+	internal static unsafe std.lo.const_iterator* Increment(std.lo.const_iterator* self)
 	{
-		bvh(self);
+		NextNode(self);
 		return self;
 	}
-	internal static unsafe std.nb._Node** btz(std.nb._Node* _Pnode)
+	internal static unsafe std.lp.const_iterator* Construct(std.lp.const_iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = (int)_Pnode;
+		if (_Plist == null)
+			_invalid_parameter_noinfo();
+		*(int*)self = (int)_Plist;
+		return self;
+	}
+	internal static unsafe std.lp.const_iterator* Increment(std.lp.const_iterator* self)
+	{
+		NextNode(self);
+		return self;
+	}
+	internal static unsafe std.nb._Node** Prev(std.nb._Node* _Pnode)
 	{
 		return (std.nb._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe db* bua(std.nb._Node* _Pnode)
+	internal static unsafe db* Value(std.nb._Node* _Pnode)
 	{
 		return (db*)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void buc(std.nq* self, std.nb._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.nq* self, std.nb._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void bud(std.nr* self, std.nb._Node** _Ptr)
+	internal static unsafe void Destroy(std.nr* self, std.nb._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.ma.mb* bsd(std.ma.mb* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	internal static unsafe std.ma.mb* Construct(std.ma.mb* self, std.nb._Node* _Pnode, std.ma* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -908,22 +908,22 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.nc._Node** buf(std.nc._Node* _Pnode)
+	internal static unsafe std.nc._Node** Prev(std.nc._Node* _Pnode)
 	{
 		return (std.nc._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe Criteria** bug(std.nc._Node* _Pnode)
+	internal static unsafe Criteria** Value(std.nc._Node* _Pnode)
 	{
 		return (Criteria**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void bui(std.ns* self, std.nc._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.ns* self, std.nc._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void buj(std.nt* self, std.nc._Node** _Ptr)
+	internal static unsafe void Destroy(std.nt* self, std.nc._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.md.me* bsi(std.md.me* self, std.nc._Node* _Pnode, std.md* _Plist)
+	internal static unsafe std.md.me* Construct(std.md.me* self, std.nc._Node* _Pnode, std.md* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -932,22 +932,22 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.nd._Node** bul(std.nd._Node* _Pnode)
+	internal static unsafe std.nd._Node** Prev(std.nd._Node* _Pnode)
 	{
 		return (std.nd._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe InsertItem** bum(std.nd._Node* _Pnode)
+	internal static unsafe InsertItem** Value(std.nd._Node* _Pnode)
 	{
 		return (InsertItem**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void buo(std.nu* self, std.nd._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.nu* self, std.nd._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void bup(std.nv* self, std.nd._Node** _Ptr)
+	internal static unsafe void Destroy(std.nv* self, std.nd._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.mg.mh* bsm(std.mg.mh* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	internal static unsafe std.mg.mh* Construct(std.mg.mh* self, std.nd._Node* _Pnode, std.mg* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;

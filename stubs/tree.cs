@@ -40,23 +40,23 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		iterator[1] = (int)node;
 	}
-	internal static unsafe std.lo.const_iterator* bvg(std.lo.const_iterator* self)
+	internal static unsafe std.lo.const_iterator* NextNode(std.lo.const_iterator* self)
 	{
 		treeStep((int*)self, 21, true);
 		return self;
 	}
-	internal static unsafe std.lo.const_iterator* bvy(std.lo.const_iterator* self)
+	internal static unsafe std.lo.const_iterator* PreviousNode(std.lo.const_iterator* self)
 	{
 		treeStep((int*)self, 21, false);
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* bvh(std.lp.const_iterator* self)
+	internal static unsafe std.lp.const_iterator* NextNode(std.lp.const_iterator* self)
 	{
 		treeStep((int*)self, 45, true);
 		return self;
 	}
 	/// <summary>
-	/// The first node that brs does not place before the key (lower bound), or the first node that
+	/// The first node that Less does not place before the key (lower bound), or the first node that
 	/// the key is placed before (upper bound); the head when there is none.
 	/// </summary>
 	private static unsafe std.mt._Node* treeBound(std.lo* self, uint* key, bool upper)
@@ -64,9 +64,9 @@ internal partial class Module1
 		std.mt._Node* result = (std.mt._Node*)*(int*)((byte*)self + 4);
 		// From the root, at 4 of the head, down to a leaf.
 		std.mt._Node* node = (std.mt._Node*)*(int*)((byte*)result + 4);
-		while (*btd(node) == 0)
+		while (*IsNil(node) == 0)
 		{
-			if (upper ? brs(null, key, brh(node)) : !brs(null, brh(node), key))
+			if (upper ? Less(null, key, Key(node)) : !Less(null, Key(node), key))
 			{
 				result = node;
 				node = (std.mt._Node*)*(int*)node;
@@ -76,15 +76,15 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe std.mt._Node* btm(std.lo* self, uint* key)
+	internal static unsafe std.mt._Node* LowerBoundNode(std.lo* self, uint* key)
 	{
 		return treeBound(self, key, false);
 	}
-	internal static unsafe std.mt._Node* bvc(std.lo* self, uint* key)
+	internal static unsafe std.mt._Node* UpperBoundNode(std.lo* self, uint* key)
 	{
 		return treeBound(self, key, true);
 	}
-	internal static unsafe void bub(std.ma* self)
+	internal static unsafe void Clear(std.ma* self)
 	{
 		int head = *(int*)((byte*)self + 4);
 		if (head == 0)
@@ -93,8 +93,8 @@ internal partial class Module1
 		while ((int)node != head)
 		{
 			std.nb._Node* next = (std.nb._Node*)*(int*)node;
-			Destruct((std.cj*)bua(node));
-			buc(null, node, 1U);
+			Destruct((std.cj*)Value(node));
+			Deallocate(null, node, 1U);
 			node = next;
 		}
 		// The head links to itself: next at 0, prev at 4.
@@ -102,7 +102,7 @@ internal partial class Module1
 		*(int*)(head + 4) = head;
 		*(int*)((byte*)self + 8) = 0;
 	}
-	internal static unsafe void bsh(std.md* self)
+	internal static unsafe void Tidy(std.md* self)
 	{
 		int head = *(int*)((byte*)self + 4);
 		if (head != 0)
@@ -110,7 +110,7 @@ internal partial class Module1
 			for (int node = *(int*)head, next; node != head; node = next)
 			{
 				next = *(int*)node;
-				bui(null, (std.nc._Node*)node, 1U);
+				Deallocate(null, (std.nc._Node*)node, 1U);
 			}
 			delete((void*)head);
 		}
@@ -120,8 +120,8 @@ internal partial class Module1
 	/// <summary>
 	/// list&lt;InsertItem*&gt; is laid out as list&lt;Criteria*&gt;.
 	/// </summary>
-	internal static unsafe void bsl(std.mg* self)
+	internal static unsafe void Tidy(std.mg* self)
 	{
-		bsh((std.md*)self);
+		Tidy((std.md*)self);
 	}
 }

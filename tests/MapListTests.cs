@@ -19,20 +19,20 @@ public unsafe class MapListTests
 		std.lo* map = Connections(out byte*[] nodes);
 		std.lo.iterator it;
 		uint key = 20U;
-		Assert.True(Module1.brk(map, &it, &key) == &it);
+		Assert.True(Module1.LowerBound(map, &it, &key) == &it);
 		Assert.Equal((int)map, Word(&it, 0));
 		Assert.Equal((int)nodes[1], Word(&it, 4));
-		Module1.btj(map, &it, &key);
+		Module1.UpperBound(map, &it, &key);
 		Assert.Equal((int)nodes[2], Word(&it, 4));
 		key = 15U;
-		Module1.brk(map, &it, &key);
+		Module1.LowerBound(map, &it, &key);
 		Assert.Equal((int)nodes[1], Word(&it, 4));
-		Module1.btj(map, &it, &key);
+		Module1.UpperBound(map, &it, &key);
 		Assert.Equal((int)nodes[1], Word(&it, 4));
 		key = 35U;
-		Module1.brk(map, &it, &key);
+		Module1.LowerBound(map, &it, &key);
 		Assert.Equal(Word(map, 4), Word(&it, 4));
-		Module1.btj(map, &it, &key);
+		Module1.UpperBound(map, &it, &key);
 		Assert.Equal(Word(map, 4), Word(&it, 4));
 	}
 
@@ -40,23 +40,23 @@ public unsafe class MapListTests
 	public void WalksForwardToEndAndBackFromEnd()
 	{
 		std.lo* map = Connections(out byte*[] nodes);
-		std.lo.iterator* it = Module1.brt((std.lo.iterator*)Module1.@new(8U), (std.mt._Node*)nodes[0], map);
-		std.lo.iterator* end = Module1.bpt(map, (std.lo.iterator*)Module1.@new(8U));
+		std.lo.iterator* it = Module1.Construct((std.lo.iterator*)Module1.@new(8U), (std.mt._Node*)nodes[0], map);
+		std.lo.iterator* end = Module1.End(map, (std.lo.iterator*)Module1.@new(8U));
 		foreach (byte* node in new[] { nodes[1], nodes[2] })
 		{
-			Module1.bpx(it);
+			Module1.Increment(it);
 			Assert.Equal((int)node, Word(it, 4));
-			Assert.True(Module1.bpy((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+			Assert.True(Module1.NotEqual((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
 		}
-		Module1.bpx(it);
-		Assert.True(Module1.brv((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
-		Assert.Throws<InvalidOperationException>(() => Module1.bpx(it));
+		Module1.Increment(it);
+		Assert.True(Module1.Equal((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.Increment(it));
 		foreach (byte* node in new[] { nodes[2], nodes[1], nodes[0] })
 		{
-			Module1.btt(it);
+			Module1.Decrement(it);
 			Assert.Equal((int)node, Word(it, 4));
 		}
-		Assert.Throws<InvalidOperationException>(() => Module1.btt(it));
+		Assert.Throws<InvalidOperationException>(() => Module1.Decrement(it));
 	}
 
 	[Fact]
@@ -64,20 +64,20 @@ public unsafe class MapListTests
 	{
 		std.lo* map = Connections(out byte*[] nodes);
 		std.lo* other = Connections(out _);
-		std.lo.iterator* end = Module1.bpt(map, (std.lo.iterator*)Module1.@new(8U));
-		std.lo.iterator* it = Module1.bpt(other, (std.lo.iterator*)Module1.@new(8U));
-		std.lo.iterator* loose = Module1.brt((std.lo.iterator*)Module1.@new(8U));
-		Assert.Throws<InvalidOperationException>(() => Module1.brv((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
-		Assert.Throws<InvalidOperationException>(() => Module1.bpy((std.lo.const_iterator*)loose, (std.lo.const_iterator*)end));
-		Assert.Throws<InvalidOperationException>(() => Module1.bpx(loose));
-		Assert.Throws<InvalidOperationException>(() => Module1.brt(loose, (std.mt._Node*)nodes[0], null));
+		std.lo.iterator* end = Module1.End(map, (std.lo.iterator*)Module1.@new(8U));
+		std.lo.iterator* it = Module1.End(other, (std.lo.iterator*)Module1.@new(8U));
+		std.lo.iterator* loose = Module1.Construct((std.lo.iterator*)Module1.@new(8U));
+		Assert.Throws<InvalidOperationException>(() => Module1.Equal((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.NotEqual((std.lo.const_iterator*)loose, (std.lo.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.Increment(loose));
+		Assert.Throws<InvalidOperationException>(() => Module1.Construct(loose, (std.mt._Node*)nodes[0], null));
 	}
 
 	[Fact]
 	public void ConnectionMapTeardownFreesEveryNode()
 	{
 		std.lo* map = Connections(out byte*[] nodes);
-		Module1.brm(map, (std.mt._Node*)nodes[1]);
+		Module1.EraseSubtree(map, (std.mt._Node*)nodes[1]);
 		Assert.True(Freed(24U, nodes));
 	}
 
@@ -93,14 +93,14 @@ public unsafe class MapListTests
 			keys[i] = (byte*)Word(nodes[i], 12);
 		}
 		std.lp.iterator it;
-		Module1.bpz(&it, (std.ms._Node*)nodes[0], map);
-		Module1.bqb(&it);
+		Module1.Construct(&it, (std.ms._Node*)nodes[0], map);
+		Module1.Increment(&it);
 		Assert.Equal((int)nodes[1], Word(&it, 4));
-		Module1.bqb(&it);
+		Module1.Increment(&it);
 		Assert.Equal((int)nodes[2], Word(&it, 4));
-		Module1.bqb(&it);
+		Module1.Increment(&it);
 		Assert.Equal(Word(map, 4), Word(&it, 4));
-		Module1.brb(map, (std.ms._Node*)nodes[1]);
+		Module1.EraseSubtree(map, (std.ms._Node*)nodes[1]);
 		Assert.True(Freed(48U, nodes));
 		Assert.True(Freed(10U, keys));
 	}
@@ -115,7 +115,7 @@ public unsafe class MapListTests
 			Module1.Assign((db*)(blocks[1] + 8), text);
 		}
 		byte*[] values = { (byte*)Word(blocks[0], 8), (byte*)Word(blocks[1], 8) };
-		Module1.bqd(list);
+		Module1.Destruct(list);
 		Assert.Equal(0, Word(list, 4));
 		Assert.Equal(0, Word(list, 8));
 		Assert.True(Freed(10U, values));
@@ -126,18 +126,18 @@ public unsafe class MapListTests
 	public void PointerListsCountCompareAndTearDown()
 	{
 		std.md* criteria = (std.md*)List(12U, 2, out byte*[] criteriaBlocks);
-		Assert.Equal(2U, Module1.bqn(criteria));
+		Assert.Equal(2U, Module1.Size(criteria));
 		std.md.me first, again;
-		Module1.bsi(&first, (std.nc._Node*)criteriaBlocks[0], criteria);
-		Module1.bsi(&again, (std.nc._Node*)criteriaBlocks[0], criteria);
-		Assert.True(Module1.bqr(&first, &again));
-		Assert.False(Module1.bqs(&first, &again));
-		Module1.bqk(criteria);
+		Module1.Construct(&first, (std.nc._Node*)criteriaBlocks[0], criteria);
+		Module1.Construct(&again, (std.nc._Node*)criteriaBlocks[0], criteria);
+		Assert.True(Module1.Equal(&first, &again));
+		Assert.False(Module1.NotEqual(&first, &again));
+		Module1.Destruct(criteria);
 		Assert.Equal(0, Word(criteria, 4));
 		Assert.Equal(0, Word(criteria, 8));
 		Assert.True(Freed(12U, criteriaBlocks));
 		std.mg* items = (std.mg*)List(12U, 1, out byte*[] itemBlocks);
-		Module1.bqt(items);
+		Module1.Destruct(items);
 		Assert.Equal(0, Word(items, 4));
 		Assert.True(Freed(12U, itemBlocks));
 	}
