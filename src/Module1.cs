@@ -4,36 +4,36 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe void blq(std.fx._Node** _Ptr)
+	internal static unsafe void Destroy(std.fx._Node** _Ptr)
 	{
 	}
-	internal static unsafe void blr(std.gl._Node** _Ptr)
+	internal static unsafe void Destroy(std.gl._Node** _Ptr)
 	{
 	}
-	internal static unsafe void blt(int* _First, int* _Last, std.fo* _Al)
+	internal static unsafe void DestroyRange(int* _First, int* _Last, std.fo* _Al)
 	{
 	}
 	/// <summary>
 	/// Swaps the two bytes. When both pointers are equal, the byte is left unchanged.
 	/// </summary>
-	internal static unsafe void blu(sbyte* _Left, sbyte* _Right)
+	internal static unsafe void Swap(sbyte* _Left, sbyte* _Right)
 	{
 		sbyte tmp = *_Left;
 		*_Left = *_Right;
 		*_Right = tmp;
 	}
-	internal static unsafe std.go* blv(std.go* self, std.fz* other)
+	internal static unsafe std.go* Construct(std.go* self, std.fz* other)
 	{
 		return (std.go*)self;
 	}
-	internal static unsafe std.gn* blw(std.gn* self, std.fz* other)
+	internal static unsafe std.gn* Construct(std.gn* self, std.fz* other)
 	{
 		return (std.gn*)self;
 	}
-	internal static unsafe void bly(std.gl._Node* _Ptr)
+	internal static unsafe void Destroy(std.gl._Node* _Ptr)
 	{
 	}
-	internal static unsafe void blz(std.gl._Node** _Ptr, std.gl._Node** _Val)
+	internal static unsafe void Construct(std.gl._Node** _Ptr, std.gl._Node** _Val)
 	{
 		// A null _Ptr is skipped. Otherwise one 4-byte word is copied from _Val.
 		if (_Ptr != null)
@@ -42,20 +42,20 @@ internal partial class Module1
 	/// <summary>
 	/// The stored address is read as 4 bytes, so this layout holds only where pointers are 32 bits.
 	/// </summary>
-	internal static unsafe VolumeInfo* bmb(VolumeInfo** _It)
+	internal static unsafe VolumeInfo* CheckedBase(VolumeInfo** _It)
 	{
 		return (VolumeInfo*)*(int*)_It;
 	}
-	internal static unsafe std.random_access_iterator_tag* bmc(std.random_access_iterator_tag* tag, VolumeInfo** first, VolumeInfo** last)
+	internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, VolumeInfo** first, VolumeInfo** last)
 	{
 		return (std.random_access_iterator_tag*)tag;
 	}
-	internal static unsafe std._Nonscalar_ptr_iterator_tag bmd(VolumeInfo** first, VolumeInfo** last)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(VolumeInfo** first, VolumeInfo** last)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return tag;
 	}
-	internal static unsafe VolumeInfo* bme(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		// The byte span is divided by 28 and multiplied back, so the result is a whole number of
 		// 28-byte elements past _Dest. For example, three elements span 84 bytes, so the result is
@@ -87,7 +87,7 @@ internal partial class Module1
 	/// Every element in [_First, _Last) receives both fields of the single value _Val. An empty
 	/// range does nothing.
 	/// </summary>
-	internal static unsafe void bmh(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Val)
+	internal static unsafe void Fill(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Val)
 	{
 		if (_First != _Last)
 		{
@@ -101,38 +101,38 @@ internal partial class Module1
 			while (_First != _Last);
 		}
 	}
-	internal static unsafe std._Undefined_move_tag bmi(VolumeInfo** it)
+	internal static unsafe std._Undefined_move_tag MoveCategory(VolumeInfo** it)
 	{
 		std._Undefined_move_tag tag = default(std._Undefined_move_tag);
 		return tag;
 	}
-	internal static unsafe std._Scalar_ptr_iterator_tag bmk(int** first, int** last)
+	internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(int** first, int** last)
 	{
 		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
 		return tag;
 	}
-	internal static unsafe void blt(int* _First, int* _Last, std.fo* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyRange(int* _First, int* _Last, std.fo* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 	/// <summary>
 	/// Single-element form of the two-field copy, with the same field offsets 0 and 4.
 	/// </summary>
-	internal static unsafe VolumeInfo* bml(VolumeInfo* dest, VolumeInfo* src)
+	internal static unsafe VolumeInfo* Assign(VolumeInfo* dest, VolumeInfo* src)
 	{
 		Assign((juce.String*)dest, (juce.String*)src);
 		Assign((juce.StringArray*)((byte*)dest + 4), (juce.StringArray*)((byte*)src + 4));
 		return dest;
 	}
-	internal static unsafe VolumeInfo* bmo(std.bw* _It)
+	internal static unsafe VolumeInfo* CheckedBase(std.bw* _It)
 	{
 		return (VolumeInfo*)*(int*)((byte*)_It + 4);
 	}
-	internal static unsafe std._Nonscalar_ptr_iterator_tag bmp(std.bw* first, VolumeInfo** last)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.bw* first, VolumeInfo** last)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return tag;
 	}
-	internal static unsafe VolumeInfo* bmb(VolumeInfo** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe VolumeInfo* CheckedBase(VolumeInfo** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
 	{
 		return (VolumeInfo*)*(int*)_It;
 	}
@@ -140,7 +140,7 @@ internal partial class Module1
 	/// This is the forward copy of 28-byte elements without the offset trick. It returns one past
 	/// the last element written, or _Dest unchanged when the range is empty.
 	/// </summary>
-	internal static unsafe VolumeInfo* bmr(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		if (_First != _Last)
 		{
@@ -155,7 +155,7 @@ internal partial class Module1
 		}
 		return _Dest;
 	}
-	internal static unsafe VolumeInfo* bmt(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		// This is the backward form: _Dest is the end of the target, and the result is its start.
 		// For example, 56 bytes of source gives _Dest - 56.
@@ -179,11 +179,11 @@ internal partial class Module1
 		}
 		return begin;
 	}
-	internal static unsafe VolumeInfo* bmx(std.bw* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe VolumeInfo* CheckedBase(std.bw* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
 	{
 		return (VolumeInfo*)*(int*)((byte*)_It + 4);
 	}
-	internal static unsafe VolumeInfo* bmz(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		if (_First != _Last)
 		{
@@ -201,7 +201,7 @@ internal partial class Module1
 		}
 		return _Dest;
 	}
-	internal static unsafe VolumeInfo* bna(std.bw* self)
+	internal static unsafe VolumeInfo* Base(std.bw* self)
 	{
 		return (VolumeInfo*)*(int*)((byte*)self + 4);
 	}

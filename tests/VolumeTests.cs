@@ -36,10 +36,10 @@ public unsafe class VolumeTests
 	{
 		VolumeInfo* source = Volumes(3, "C", "D", "E");
 		VolumeInfo* dest = Volumes(3, "x");
-		Assert.True(Module1.bme(source, source + 3, dest, default, default, default) == (byte*)dest + 84);
+		Assert.True(Module1.Copy(source, source + 3, dest, default(std.random_access_iterator_tag), default, default) == (byte*)dest + 84);
 		Assert.Equal("C:C/a,C/b D:D/a,D/b E:E/a,E/b", Read(dest, 0, 3));
 		VolumeInfo* other = Volumes(3);
-		Assert.True(Module1.bmr(source, source + 3, other, default, default, default) == other + 3);
+		Assert.True(Module1.Copy(source, source + 3, other, default(std.forward_iterator_tag), default, default) == other + 3);
 		Assert.Equal(Read(source, 0, 3), Read(other, 0, 3));
 	}
 
@@ -47,10 +47,10 @@ public unsafe class VolumeTests
 	public void BackwardCopiesMoveOverlappingVolumesUpIntact()
 	{
 		VolumeInfo* volumes = Volumes(4, "C", "D", "E");
-		Assert.True(Module1.bmt(volumes, volumes + 3, volumes + 4, default, default, default) == volumes + 1);
+		Assert.True(Module1.CopyBackward(volumes, volumes + 3, volumes + 4, default(std.random_access_iterator_tag), default, default) == volumes + 1);
 		Assert.Equal("C:C/a,C/b D:D/a,D/b E:E/a,E/b", Read(volumes, 1, 3));
 		volumes = Volumes(4, "C", "D", "E");
-		Assert.True(Module1.bmz(volumes, volumes + 3, volumes + 4, default, default, default) == volumes + 1);
+		Assert.True(Module1.CopyBackward(volumes, volumes + 3, volumes + 4, default(std.forward_iterator_tag), default, default) == volumes + 1);
 		Assert.Equal("C:C/a,C/b D:D/a,D/b E:E/a,E/b", Read(volumes, 1, 3));
 	}
 
@@ -59,12 +59,12 @@ public unsafe class VolumeTests
 	{
 		VolumeInfo* volumes = Volumes(3, "C", "D", "E");
 		VolumeInfo* value = Volumes(1, "F");
-		Module1.bmh(volumes, volumes + 2, value);
+		Module1.Fill(volumes, volumes + 2, value);
 		Assert.Equal("F:F/a,F/b F:F/a,F/b E:E/a,E/b", Read(volumes, 0, 3));
-		Assert.True(Module1.bml(volumes + 2, volumes) == volumes + 2);
+		Assert.True(Module1.Assign(volumes + 2, volumes) == volumes + 2);
 		Assert.Equal("F:F/a,F/b", Read(volumes, 2, 1));
-		Module1.bmh(volumes, volumes, Volumes(1, "G"));
-		Assert.True(Module1.bme(value, value, volumes, default, default, default) == volumes);
+		Module1.Fill(volumes, volumes, Volumes(1, "G"));
+		Assert.True(Module1.Copy(value, value, volumes, default(std.random_access_iterator_tag), default, default) == volumes);
 		Assert.Equal("F:F/a,F/b F:F/a,F/b F:F/a,F/b", Read(volumes, 0, 3));
 	}
 }
