@@ -1,21 +1,21 @@
 internal partial class Module1
 {
-	internal static unsafe Databasefunc* akj;
-	internal static unsafe Databasefunc* bog(Databasefunc* self)
+	internal static unsafe Databasefunc* databasefunc;
+	internal static unsafe Databasefunc* Construct(Databasefunc* self)
 	{
 		return self;
 	}
-	internal static unsafe DbIntegrityCheck* beu(DbIntegrityCheck* self)
+	internal static unsafe DbIntegrityCheck* Construct(DbIntegrityCheck* self)
 	{
 		return self;
 	}
-	internal static unsafe void bev(DbIntegrityCheck* self)
+	internal static unsafe void Destruct(DbIntegrityCheck* self)
 	{
 	}
-	internal static unsafe void bxg(SqlDbConnection* self)
+	internal static unsafe void Destruct(SqlDbConnection* self)
 	{
 	}
-	internal static unsafe JALookAndFeel* cfa(JALookAndFeel* self)
+	internal static unsafe JALookAndFeel* Construct(JALookAndFeel* self)
 	{
 		return self;
 	}
@@ -27,8 +27,8 @@ internal partial class Module1
 	{
 		JuicerApp* app = (JuicerApp*)@new(32U);
 		juce.String* cmd = StringFromText((juce.String*)@new(4U), string.Join(" ", args));
-		bnw(app, cmd);
-		boa(app);
+		Initialise(app, cmd);
+		Shutdown(app);
 		return 0;
 	}
 }

@@ -205,7 +205,7 @@ internal partial class Module1
 	{
 		return (VolumeInfo*)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe void bnk(DbScaningComp* self)
+	internal static unsafe void Resized(DbScaningComp* self)
 	{
 		// The pointer at offset 192 is zero until the child exists, and layout is skipped in that
 		// case. The box is 66 by 21, and 33 is half of 66, so it is centred on half the width. Its
@@ -213,7 +213,7 @@ internal partial class Module1
 		if (*(int*)((byte*)self + 192) != 0)
 			SetBounds(*(int*)((byte*)self + 192), GetWidth((juce.Component*)self) / 2 - 33, GetHeight((juce.Component*)self) - 36, 66, 21);
 	}
-	internal static unsafe void bnm(DbScaningComp* self, juce.Button* button)
+	internal static unsafe void ButtonClicked(DbScaningComp* self, juce.Button* button)
 	{
 		// Only the button whose pointer is stored at offset 16 reacts, and clicks from any other
 		// button are ignored.
@@ -227,7 +227,7 @@ internal partial class Module1
 			ExitModalState(GetTopLevelComponent((juce.Component*)((byte*)self - 176)), null);
 		}
 	}
-	internal static unsafe void bnw(JuicerApp* self, juce.String* cmd)
+	internal static unsafe void Initialise(JuicerApp* self, juce.String* cmd)
 	{
 		// This runs before the theme object is built.
 		SetCurrentThreadAsMessageThread(GetMessageManager());
@@ -239,7 +239,7 @@ internal partial class Module1
 		// succeeds, the object is kept.
 		try
 		{
-			lookAndFeel = memory != null ? cfa(memory) : null;
+			lookAndFeel = memory != null ? Construct(memory) : null;
 			lookAndFeelCreated = true;
 		}
 		finally
@@ -256,7 +256,7 @@ internal partial class Module1
 		// with delete. It is stored at offset 24 only when no exception occurred.
 		try
 		{
-			check = checkMemory != null ? beu(checkMemory) : null;
+			check = checkMemory != null ? Construct(checkMemory) : null;
 			checkCreated = true;
 		}
 		finally
@@ -267,24 +267,24 @@ internal partial class Module1
 		*(int*)((byte*)self + 24) = (int)check;
 		Quit();
 	}
-	internal static unsafe void* bny(DbIntegrityCheck* self, uint flags)
+	internal static unsafe void* DestructAndDelete(DbIntegrityCheck* self, uint flags)
 	{
-		// bev runs unconditionally. Memory is released only when bit 0 of flags is set, and the
+		// Destruct runs unconditionally. Memory is released only when bit 0 of flags is set, and the
 		// returned pointer must not be dereferenced after that.
-		bev(self);
+		Destruct(self);
 		if ((flags & 1U) != 0U)
 			delete((void*)self);
 		return (void*)self;
 	}
-	internal static unsafe void boa(JuicerApp* self)
+	internal static unsafe void Shutdown(JuicerApp* self)
 	{
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bob(JuicerApp* self)
+	internal static unsafe bool MoreThanOneInstanceAllowed(JuicerApp* self)
 	{
 		return false;
 	}
-	internal static unsafe void boc(JuicerApp* self, juce.String* cmd)
+	internal static unsafe void AnotherInstanceStarted(JuicerApp* self, juce.String* cmd)
 	{
 	}
 	internal static unsafe void delete(void* ptr, void* place)
@@ -294,18 +294,18 @@ internal partial class Module1
 	{
 		Append(sDst, sSrc);
 	}
-	internal static unsafe Databasefunc* boe()
+	internal static unsafe Databasefunc* GetDatabasefunc()
 	{
-		// The instance is created on first call and reused afterward. If @new returns null, akj
-		// stays null and the next call tries again.
-		if (akj == null)
+		// The instance is created on first call and reused afterward. If @new returns null,
+		// databasefunc stays null and the next call tries again.
+		if (databasefunc == null)
 		{
 			Databasefunc* memory = (Databasefunc*)@new(28U);
 			Databasefunc* instance;
 			bool created = false;
 			try
 			{
-				instance = memory != null ? bog(memory) : null;
+				instance = memory != null ? Construct(memory) : null;
 				created = true;
 			}
 			finally
@@ -313,13 +313,13 @@ internal partial class Module1
 				if (!created)
 					delete((void*)memory);
 			}
-			akj = instance;
+			databasefunc = instance;
 		}
-		return akj;
+		return databasefunc;
 	}
-	internal static unsafe void* bol(SqlDbConnection* self, uint flags)
+	internal static unsafe void* DestructAndDelete(SqlDbConnection* self, uint flags)
 	{
-		bxg(self);
+		Destruct(self);
 		if ((flags & 1U) != 0U)
 			delete((void*)self);
 		return (void*)self;

@@ -23,10 +23,10 @@ public unsafe class DialogTests
 	public void ResizedCentresTheCancelButtonNearTheBottom()
 	{
 		byte* dialog = Dialog(out _, out byte* cancel);
-		Module1.bnk((DbScaningComp*)dialog);
+		Module1.Resized((DbScaningComp*)dialog);
 		Assert.Equal(new[] { 67, 64, 66, 21 }, new[] { Word(cancel, 4), Word(cancel, 8), Word(cancel, 12), Word(cancel, 16) });
 		SetWord(dialog, 192, null);
-		Module1.bnk((DbScaningComp*)dialog);
+		Module1.Resized((DbScaningComp*)dialog);
 		Assert.Equal(200, Word(dialog, 12));
 	}
 
@@ -35,9 +35,9 @@ public unsafe class DialogTests
 	{
 		byte* dialog = Dialog(out byte* window, out byte* cancel);
 		DbScaningComp* listener = (DbScaningComp*)(dialog + 176);
-		Module1.bnm(listener, (juce.Button*)Module1.@new(96U));
+		Module1.ButtonClicked(listener, (juce.Button*)Module1.@new(96U));
 		Assert.Equal(new[] { 0, 100, 1 }, new[] { Word(dialog, 96), Word(dialog, 156), Word(window, 20) });
-		Module1.bnm(listener, (juce.Button*)cancel);
+		Module1.ButtonClicked(listener, (juce.Button*)cancel);
 		Assert.Equal(new[] { 1, 0, 0 }, new[] { Word(dialog, 96), Word(dialog, 156), Word(window, 20) });
 	}
 }
