@@ -123,11 +123,11 @@ internal partial class Module1
 		Assign((juce.StringArray*)((byte*)dest + 4), (juce.StringArray*)((byte*)src + 4));
 		return dest;
 	}
-	internal static unsafe VolumeInfo* CheckedBase(std.bw* _It)
+	internal static unsafe VolumeInfo* CheckedBase(std.checked_array_iterator* _It)
 	{
 		return (VolumeInfo*)*(int*)((byte*)_It + 4);
 	}
-	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.bw* first, VolumeInfo** last)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.checked_array_iterator* first, VolumeInfo** last)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return tag;
@@ -179,7 +179,7 @@ internal partial class Module1
 		}
 		return begin;
 	}
-	internal static unsafe VolumeInfo* CheckedBase(std.bw* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe VolumeInfo* CheckedBase(std.checked_array_iterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
 	{
 		return (VolumeInfo*)*(int*)((byte*)_It + 4);
 	}
@@ -201,7 +201,7 @@ internal partial class Module1
 		}
 		return _Dest;
 	}
-	internal static unsafe VolumeInfo* Base(std.bw* self)
+	internal static unsafe VolumeInfo* Base(std.checked_array_iterator* self)
 	{
 		return (VolumeInfo*)*(int*)((byte*)self + 4);
 	}
@@ -290,7 +290,7 @@ internal partial class Module1
 	internal static unsafe void delete(void* ptr, void* place)
 	{
 	}
-	internal static unsafe void ssadd(std.cj* sDst, std.cj* sSrc)
+	internal static unsafe void ssadd(std.wstring* sDst, std.wstring* sSrc)
 	{
 		Append(sDst, sSrc);
 	}
@@ -324,41 +324,41 @@ internal partial class Module1
 			delete((void*)self);
 		return (void*)self;
 	}
-	internal static unsafe db* Append(db* self, db* str)
+	internal static unsafe CStdStringW* Append(CStdStringW* self, CStdStringW* str)
 	{
-		Append((std.cj*)self, (std.cj*)str);
+		Append((std.wstring*)self, (std.wstring*)str);
 		return self;
 	}
 	/// <summary>
 	/// A negative index is clamped to 0. An index at or past the current length changes nothing.
 	/// The return value is always the length after the call.
 	/// </summary>
-	internal static unsafe int Erase(db* self, int nIdx, int nCount)
+	internal static unsafe int Erase(CStdStringW* self, int nIdx, int nCount)
 	{
 		if (nIdx < 0)
 			nIdx = 0;
-		if (nIdx < (int)Length((std.cj*)self))
-			Erase((std.cj*)self, (uint)nIdx, (uint)nCount);
-		return (int)Length((std.cj*)self);
+		if (nIdx < (int)Length((std.wstring*)self))
+			Erase((std.wstring*)self, (uint)nIdx, (uint)nCount);
+		return (int)Length((std.wstring*)self);
 	}
-	internal static unsafe int Length(db* self)
+	internal static unsafe int Length(CStdStringW* self)
 	{
-		return (int)Length((std.cj*)self);
+		return (int)Length((std.wstring*)self);
 	}
-	internal static unsafe std.lp.iterator* End(std.lp* self, std.lp.iterator* result)
+	internal static unsafe std.wstring_map.iterator* End(std.wstring_map* self, std.wstring_map.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.lo.iterator* End(std.lo* self, std.lo.iterator* result)
+	internal static unsafe std.connection_map.iterator* End(std.connection_map* self, std.connection_map.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	internal static unsafe bool NotEqual(std.connection_map.const_iterator* self, std.connection_map.const_iterator* _Right)
 	{
 		// Both iterators must name the same non-null owner in word 0, otherwise
 		// _invalid_parameter_noinfo is called. Only the node pointers in word 4 are then compared.
@@ -367,21 +367,21 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.lp.iterator* Construct(std.lp.iterator* self)
+	internal static unsafe std.wstring_map.iterator* Construct(std.wstring_map.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	internal static unsafe bool NotEqual(std.wstring_map.const_iterator* self, std.wstring_map.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void Destruct(std.ma* self)
+	internal static unsafe void Destruct(std.db_list* self)
 	{
 		Clear(self);
 		// After Clear, the block at offset 4 is deleted and the field is zeroed, so a repeated call
@@ -389,31 +389,31 @@ internal partial class Module1
 		delete((void*)(*(int*)((byte*)self + 4)));
 		*(int*)((byte*)self + 4) = 0;
 	}
-	internal static unsafe std.ma.mc* End(std.ma* self, std.ma.mc* result)
+	internal static unsafe std.db_list.iterator* End(std.db_list* self, std.db_list.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.ma.mc* Construct(std.ma.mc* self)
+	internal static unsafe std.db_list.iterator* Construct(std.db_list.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.ma.mb* self, std.ma.mb* _Right)
+	internal static unsafe bool NotEqual(std.db_list.const_iterator* self, std.db_list.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void Destruct(std.md* self)
+	internal static unsafe void Destruct(std.criteria_list* self)
 	{
 		Tidy(self);
 	}
-	internal static unsafe std.md.mf* End(std.md* self, std.md.mf* result)
+	internal static unsafe std.criteria_list.iterator* End(std.criteria_list* self, std.criteria_list.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
@@ -422,18 +422,18 @@ internal partial class Module1
 	/// <summary>
 	/// The element count is kept at offset 8.
 	/// </summary>
-	internal static unsafe uint Size(std.md* self)
+	internal static unsafe uint Size(std.criteria_list* self)
 	{
 		return (uint)*(int*)((byte*)self + 8);
 	}
-	internal static unsafe std.md.mf* Construct(std.md.mf* self)
+	internal static unsafe std.criteria_list.iterator* Construct(std.criteria_list.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Equal(std.md.me* self, std.md.me* _Right)
+	internal static unsafe bool Equal(std.criteria_list.const_iterator* self, std.criteria_list.const_iterator* _Right)
 	{
 		// This is the equality form of the same owner check. The function just after it returns
 		// the negation.
@@ -443,45 +443,45 @@ internal partial class Module1
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.md.me* self, std.md.me* _Right)
+	internal static unsafe bool NotEqual(std.criteria_list.const_iterator* self, std.criteria_list.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe void Destruct(std.mg* self)
+	internal static unsafe void Destruct(std.insert_item_list* self)
 	{
 		Tidy(self);
 	}
-	internal static unsafe std.mg.mi* End(std.mg* self, std.mg.mi* result)
+	internal static unsafe std.insert_item_list.iterator* End(std.insert_item_list* self, std.insert_item_list.iterator* result)
 	{
 		*(int*)((byte*)result + 4) = *(int*)((byte*)self + 4);
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.mg.mi* Construct(std.mg.mi* self)
+	internal static unsafe std.insert_item_list.iterator* Construct(std.insert_item_list.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqual(std.mg.mh* self, std.mg.mh* _Right)
+	internal static unsafe bool NotEqual(std.insert_item_list.const_iterator* self, std.insert_item_list.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe db* Assign(db* self, char* pW)
+	internal static unsafe CStdStringW* Assign(CStdStringW* self, char* pW)
 	{
-		ssasn((std.cj*)self, pW);
+		ssasn((std.wstring*)self, pW);
 		return self;
 	}
-	internal static unsafe void EraseSubtree(std.lp* self, std.ms._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.wstring_map* self, std.wstring_map_nod._Node* _Rootnode)
 	{
-		std.ms._Node* node = _Rootnode;
+		std.wstring_map_nod._Node* node = _Rootnode;
 		// A nonzero byte at offset 45 marks a node that ends the walk. An empty tree therefore
 		// does nothing.
 		if (*(sbyte*)((byte*)_Rootnode + 45) == 0)
@@ -490,45 +490,45 @@ internal partial class Module1
 			{
 				// The link at offset 8 is followed by recursion and the link at offset 0 by the
 				// loop, so recursion depth grows only along the offset-8 side.
-				EraseSubtree(self, (std.ms._Node*)*(int*)((byte*)node + 8));
-				node = (std.ms._Node*)*(int*)node;
-				std.ml* value = (std.ml*)((byte*)_Rootnode + 12);
+				EraseSubtree(self, (std.wstring_map_nod._Node*)*(int*)((byte*)node + 8));
+				node = (std.wstring_map_nod._Node*)*(int*)node;
+				std.wstring_pair* value = (std.wstring_pair*)((byte*)_Rootnode + 12);
 				// The value at offset 12 is torn down before its node is freed. The next node is
 				// read first because the current one is deleted.
-				Destruct((std.cj*)value);
+				Destruct((std.wstring*)value);
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
 			while (*(sbyte*)((byte*)node + 45) == 0);
 		}
 	}
-	internal static unsafe std.ms._Node** Leftmost(std.lp* self)
+	internal static unsafe std.wstring_map_nod._Node** Leftmost(std.wstring_map* self)
 	{
-		return (std.ms._Node**)*(int*)((byte*)self + 4);
+		return (std.wstring_map_nod._Node**)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe std.ms._Node** Rightmost(std.lp* self)
+	internal static unsafe std.wstring_map_nod._Node** Rightmost(std.wstring_map* self)
 	{
 		// These return addresses inside the node held at offset 4 of self, at offsets 8 and 4 of
 		// that node.
-		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 8);
+		return (std.wstring_map_nod._Node**)(*(int*)((byte*)self + 4) + 8);
 	}
-	internal static unsafe std.ms._Node** Root(std.lp* self)
+	internal static unsafe std.wstring_map_nod._Node** Root(std.wstring_map* self)
 	{
-		return (std.ms._Node**)(*(int*)((byte*)self + 4) + 4);
+		return (std.wstring_map_nod._Node**)(*(int*)((byte*)self + 4) + 4);
 	}
-	internal static unsafe std.mm* Construct(std.mm* self)
+	internal static unsafe std.wstring_map_allocator* Construct(std.wstring_map_allocator* self)
 	{
-		return (std.mm*)self;
+		return (std.wstring_map_allocator*)self;
 	}
-	internal static unsafe uint* Key(std.mt._Node* _Pnode)
+	internal static unsafe uint* Key(std.connection_map_nod._Node* _Pnode)
 	{
 		return (uint*)((byte*)_Pnode + 12);
 	}
-	internal static unsafe std.lo.iterator* LowerBound(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	internal static unsafe std.connection_map.iterator* LowerBound(std.connection_map* self, std.connection_map.iterator* result, uint* _Keyval)
 	{
 		// The lookup runs before the null check on self, and word 0 of the result is set only
 		// after that check.
-		std.mt._Node* node = LowerBoundNode(self, _Keyval);
+		std.connection_map_nod._Node* node = LowerBoundNode(self, _Keyval);
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = (int)node;
 		if (self == null)
@@ -536,41 +536,41 @@ internal partial class Module1
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe void EraseSubtree(std.lo* self, std.mt._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.connection_map* self, std.connection_map_nod._Node* _Rootnode)
 	{
-		std.mt._Node* node = _Rootnode;
+		std.connection_map_nod._Node* node = _Rootnode;
 		// Same walk as above, with the end marker at offset 21. The value here needs no teardown,
 		// so nodes are freed directly.
 		if (*(sbyte*)((byte*)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				EraseSubtree(self, (std.mt._Node*)*(int*)((byte*)node + 8));
-				node = (std.mt._Node*)*(int*)node;
+				EraseSubtree(self, (std.connection_map_nod._Node*)*(int*)((byte*)node + 8));
+				node = (std.connection_map_nod._Node*)*(int*)node;
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
 			while (*(sbyte*)((byte*)node + 21) == 0);
 		}
 	}
-	internal static unsafe std.mt._Node** Leftmost(std.lo* self)
+	internal static unsafe std.connection_map_nod._Node** Leftmost(std.connection_map* self)
 	{
-		return (std.mt._Node**)*(int*)((byte*)self + 4);
+		return (std.connection_map_nod._Node**)*(int*)((byte*)self + 4);
 	}
-	internal static unsafe std.mt._Node** Rightmost(std.lo* self)
+	internal static unsafe std.connection_map_nod._Node** Rightmost(std.connection_map* self)
 	{
-		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 8);
+		return (std.connection_map_nod._Node**)(*(int*)((byte*)self + 4) + 8);
 	}
-	internal static unsafe std.mt._Node** Root(std.lo* self)
+	internal static unsafe std.connection_map_nod._Node** Root(std.connection_map* self)
 	{
-		return (std.mt._Node**)(*(int*)((byte*)self + 4) + 4);
+		return (std.connection_map_nod._Node**)(*(int*)((byte*)self + 4) + 4);
 	}
-	internal static unsafe std.mu* Construct(std.mu* self)
+	internal static unsafe std.connection_map_allocator* Construct(std.connection_map_allocator* self)
 	{
-		return (std.mu*)self;
+		return (std.connection_map_allocator*)self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Less(std.lr* self, uint* _Left, uint* _Right)
+	internal static unsafe bool Less(std.uint_less* self, uint* _Left, uint* _Right)
 	{
 		// Strict ordering: equal keys compare false both ways, so neither is placed before the
 		// other.
@@ -580,7 +580,7 @@ internal partial class Module1
 	/// Word 0 stays zero until the owner is checked. A null owner calls _invalid_parameter_noinfo
 	/// before word 0 is written.
 	/// </summary>
-	internal static unsafe std.lo.iterator* Construct(std.lo.iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
+	internal static unsafe std.connection_map.iterator* Construct(std.connection_map.iterator* self, std.connection_map_nod._Node* _Pnode, std.connection_map* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -589,33 +589,33 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lo.iterator* Increment(std.lo.iterator* self)
+	internal static unsafe std.connection_map.iterator* Increment(std.connection_map.iterator* self)
 	{
-		NextNode((std.lo.const_iterator*)self);
+		NextNode((std.connection_map.const_iterator*)self);
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Equal(std.lo.const_iterator* self, std.lo.const_iterator* _Right)
+	internal static unsafe bool Equal(std.connection_map.const_iterator* self, std.connection_map.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.mt._Node* Node(std.lo.const_iterator* self)
+	internal static unsafe std.connection_map_nod._Node* Node(std.connection_map.const_iterator* self)
 	{
-		return (std.mt._Node*)*(int*)((byte*)self + 4);
+		return (std.connection_map_nod._Node*)*(int*)((byte*)self + 4);
 	}
 	/// <summary>
 	/// The pair is laid out as a key word at offset 0 and a connection pointer at offset 4.
 	/// </summary>
-	internal static unsafe std.mk* Construct(std.mk* self, uint* _Val1, SqlDbConnection** _Val2)
+	internal static unsafe std.connection_pair* Construct(std.connection_pair* self, uint* _Val1, SqlDbConnection** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((byte*)self + 4) = *(int*)_Val2;
 		return self;
 	}
-	internal static unsafe std.lp.iterator* Construct(std.lp.iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	internal static unsafe std.wstring_map.iterator* Construct(std.wstring_map.iterator* self, std.wstring_map_nod._Node* _Pnode, std.wstring_map* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -624,36 +624,36 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lp.iterator* Increment(std.lp.iterator* self)
+	internal static unsafe std.wstring_map.iterator* Increment(std.wstring_map.iterator* self)
 	{
-		NextNode((std.lp.const_iterator*)self);
+		NextNode((std.wstring_map.const_iterator*)self);
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* Construct(std.lp.const_iterator* self)
+	internal static unsafe std.wstring_map.const_iterator* Construct(std.wstring_map.const_iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Equal(std.lp.const_iterator* self, std.lp.const_iterator* _Right)
+	internal static unsafe bool Equal(std.wstring_map.const_iterator* self, std.wstring_map.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.nb._Node** Next(std.nb._Node* _Pnode)
+	internal static unsafe std.db_list_nod._Node** Next(std.db_list_nod._Node* _Pnode)
 	{
-		return (std.nb._Node**)_Pnode;
+		return (std.db_list_nod._Node**)_Pnode;
 	}
-	internal static unsafe void Tidy(std.ma* self)
+	internal static unsafe void Tidy(std.db_list* self)
 	{
 		Clear(self);
 		delete((void*)(*(int*)((byte*)self + 4)));
 		*(int*)((byte*)self + 4) = 0;
 	}
-	internal static unsafe std.ma.mc* Construct(std.ma.mc* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	internal static unsafe std.db_list.iterator* Construct(std.db_list.iterator* self, std.db_list_nod._Node* _Pnode, std.db_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -662,25 +662,25 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.ma.mb* Construct(std.ma.mb* self)
+	internal static unsafe std.db_list.const_iterator* Construct(std.db_list.const_iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Equal(std.ma.mb* self, std.ma.mb* _Right)
+	internal static unsafe bool Equal(std.db_list.const_iterator* self, std.db_list.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
 			_invalid_parameter_noinfo();
 		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
-	internal static unsafe std.nc._Node** Next(std.nc._Node* _Pnode)
+	internal static unsafe std.criteria_list_nod._Node** Next(std.criteria_list_nod._Node* _Pnode)
 	{
-		return (std.nc._Node**)_Pnode;
+		return (std.criteria_list_nod._Node**)_Pnode;
 	}
-	internal static unsafe std.md.mf* Construct(std.md.mf* self, std.nc._Node* _Pnode, std.md* _Plist)
+	internal static unsafe std.criteria_list.iterator* Construct(std.criteria_list.iterator* self, std.criteria_list_nod._Node* _Pnode, std.criteria_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -689,17 +689,17 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.md.me* Construct(std.md.me* self)
+	internal static unsafe std.criteria_list.const_iterator* Construct(std.criteria_list.const_iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.nd._Node** Next(std.nd._Node* _Pnode)
+	internal static unsafe std.insert_item_list_nod._Node** Next(std.insert_item_list_nod._Node* _Pnode)
 	{
-		return (std.nd._Node**)_Pnode;
+		return (std.insert_item_list_nod._Node**)_Pnode;
 	}
-	internal static unsafe std.mg.mi* Construct(std.mg.mi* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	internal static unsafe std.insert_item_list.iterator* Construct(std.insert_item_list.iterator* self, std.insert_item_list_nod._Node* _Pnode, std.insert_item_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -708,14 +708,14 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.mg.mh* Construct(std.mg.mh* self)
+	internal static unsafe std.insert_item_list.const_iterator* Construct(std.insert_item_list.const_iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool Equal(std.mg.mh* self, std.mg.mh* _Right)
+	internal static unsafe bool Equal(std.insert_item_list.const_iterator* self, std.insert_item_list.const_iterator* _Right)
 	{
 		uint owner = (uint)*(int*)self;
 		if (owner == 0U || (int)owner != *(int*)_Right)
@@ -742,33 +742,33 @@ internal partial class Module1
 		*(int*)self = 0;
 		return self;
 	}
-	internal static unsafe sbyte* IsNil(std.ms._Node* _Pnode)
+	internal static unsafe sbyte* IsNil(std.wstring_map_nod._Node* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 45);
 	}
-	internal static unsafe std.ms._Node** Left(std.ms._Node* _Pnode)
+	internal static unsafe std.wstring_map_nod._Node** Left(std.wstring_map_nod._Node* _Pnode)
 	{
-		return (std.ms._Node**)_Pnode;
+		return (std.wstring_map_nod._Node**)_Pnode;
 	}
-	internal static unsafe std.ms._Node** Parent(std.ms._Node* _Pnode)
+	internal static unsafe std.wstring_map_nod._Node** Parent(std.wstring_map_nod._Node* _Pnode)
 	{
-		return (std.ms._Node**)((byte*)_Pnode + 4);
+		return (std.wstring_map_nod._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe std.ms._Node** Right(std.ms._Node* _Pnode)
+	internal static unsafe std.wstring_map_nod._Node** Right(std.wstring_map_nod._Node* _Pnode)
 	{
-		return (std.ms._Node**)((byte*)_Pnode + 8);
+		return (std.wstring_map_nod._Node**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe std.ni* Construct(std.ni* self, std.lq* _Parg, std.mm* _Al)
+	internal static unsafe std.wstring_map_val* Construct(std.wstring_map_val* self, std.wstring_less* _Parg, std.wstring_map_allocator* _Al)
 	{
-		std.lq arg = *_Parg;
-		return (std.ni*)self;
+		std.wstring_less arg = *_Parg;
+		return (std.wstring_map_val*)self;
 	}
 	[SpecialName]
-	internal static unsafe std.mm* Construct(std.mm* self, std.mm* other)
+	internal static unsafe std.wstring_map_allocator* Construct(std.wstring_map_allocator* self, std.wstring_map_allocator* other)
 	{
-		return (std.mm*)self;
+		return (std.wstring_map_allocator*)self;
 	}
-	internal static unsafe void Deallocate(std.nj* self, std.ms._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wstring_map_node_allocator* self, std.wstring_map_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -776,44 +776,44 @@ internal partial class Module1
 	/// This only tears down the value at offset 12. The node memory is freed separately, and this
 	/// call must come before that free.
 	/// </summary>
-	internal static unsafe void Destroy(std.nj* self, std.ms._Node* _Ptr)
+	internal static unsafe void Destroy(std.wstring_map_node_allocator* self, std.wstring_map_nod._Node* _Ptr)
 	{
-		std.ml* value = (std.ml*)((byte*)_Ptr + 12);
-		Destruct((std.cj*)value);
+		std.wstring_pair* value = (std.wstring_pair*)((byte*)_Ptr + 12);
+		Destruct((std.wstring*)value);
 	}
-	internal static unsafe void Destroy(std.nk* self, std.ms._Node** _Ptr)
+	internal static unsafe void Destroy(std.wstring_map_nodeptr_allocator* self, std.wstring_map_nod._Node** _Ptr)
 	{
 	}
-	internal static unsafe sbyte* IsNil(std.mt._Node* _Pnode)
+	internal static unsafe sbyte* IsNil(std.connection_map_nod._Node* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 21);
 	}
-	internal static unsafe std.mt._Node** Left(std.mt._Node* _Pnode)
+	internal static unsafe std.connection_map_nod._Node** Left(std.connection_map_nod._Node* _Pnode)
 	{
-		return (std.mt._Node**)_Pnode;
+		return (std.connection_map_nod._Node**)_Pnode;
 	}
-	internal static unsafe std.mt._Node** Parent(std.mt._Node* _Pnode)
+	internal static unsafe std.connection_map_nod._Node** Parent(std.connection_map_nod._Node* _Pnode)
 	{
-		return (std.mt._Node**)((byte*)_Pnode + 4);
+		return (std.connection_map_nod._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe std.mt._Node** Right(std.mt._Node* _Pnode)
+	internal static unsafe std.connection_map_nod._Node** Right(std.connection_map_nod._Node* _Pnode)
 	{
-		return (std.mt._Node**)((byte*)_Pnode + 8);
+		return (std.connection_map_nod._Node**)((byte*)_Pnode + 8);
 	}
 	/// <summary>
 	/// The stored pair begins 12 bytes into the node.
 	/// </summary>
-	internal static unsafe std.mk* Value(std.mt._Node* _Pnode)
+	internal static unsafe std.connection_pair* Value(std.connection_map_nod._Node* _Pnode)
 	{
-		return (std.mk*)((byte*)_Pnode + 12);
+		return (std.connection_pair*)((byte*)_Pnode + 12);
 	}
-	internal static unsafe uint Size(std.lo* self)
+	internal static unsafe uint Size(std.connection_map* self)
 	{
 		return (uint)*(int*)((byte*)self + 8);
 	}
-	internal static unsafe std.lo.iterator* UpperBound(std.lo* self, std.lo.iterator* result, uint* _Keyval)
+	internal static unsafe std.connection_map.iterator* UpperBound(std.connection_map* self, std.connection_map.iterator* result, uint* _Keyval)
 	{
-		std.mt._Node* node = UpperBoundNode(self, _Keyval);
+		std.connection_map_nod._Node* node = UpperBoundNode(self, _Keyval);
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = (int)node;
 		if (self == null)
@@ -821,42 +821,42 @@ internal partial class Module1
 		*(int*)result = (int)self;
 		return result;
 	}
-	internal static unsafe std.nm* Construct(std.nm* self, std.lr* _Parg, std.mu* _Al)
+	internal static unsafe std.connection_map_val* Construct(std.connection_map_val* self, std.uint_less* _Parg, std.connection_map_allocator* _Al)
 	{
-		std.lr arg = *_Parg;
+		std.uint_less arg = *_Parg;
 		return self;
 	}
-	internal static unsafe uint* Key(std.mk* _Val)
+	internal static unsafe uint* Key(std.connection_pair* _Val)
 	{
 		return (uint*)_Val;
 	}
 	[SpecialName]
-	internal static unsafe std.mu* Construct(std.mu* self, std.mu* other)
+	internal static unsafe std.connection_map_allocator* Construct(std.connection_map_allocator* self, std.connection_map_allocator* other)
 	{
-		return (std.mu*)self;
+		return (std.connection_map_allocator*)self;
 	}
-	internal static unsafe void Deallocate(std.no* self, std.mt._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.connection_map_node_allocator* self, std.connection_map_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void Destroy(std.no* self, std.mt._Node* _Ptr)
+	internal static unsafe void Destroy(std.connection_map_node_allocator* self, std.connection_map_nod._Node* _Ptr)
 	{
 	}
-	internal static unsafe void Destroy(std.np* self, std.mt._Node** _Ptr)
+	internal static unsafe void Destroy(std.connection_map_nodeptr_allocator* self, std.connection_map_nod._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.lo.iterator* Construct(std.lo.iterator* self)
+	internal static unsafe std.connection_map.iterator* Construct(std.connection_map.iterator* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		return self;
 	}
-	internal static unsafe std.lo.iterator* Decrement(std.lo.iterator* self)
+	internal static unsafe std.connection_map.iterator* Decrement(std.connection_map.iterator* self)
 	{
-		PreviousNode((std.lo.const_iterator*)self);
+		PreviousNode((std.connection_map.const_iterator*)self);
 		return self;
 	}
-	internal static unsafe std.lo.const_iterator* Construct(std.lo.const_iterator* self, std.mt._Node* _Pnode, std.lo* _Plist)
+	internal static unsafe std.connection_map.const_iterator* Construct(std.connection_map.const_iterator* self, std.connection_map_nod._Node* _Pnode, std.connection_map* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -865,12 +865,12 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lo.const_iterator* Increment(std.lo.const_iterator* self)
+	internal static unsafe std.connection_map.const_iterator* Increment(std.connection_map.const_iterator* self)
 	{
 		NextNode(self);
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* Construct(std.lp.const_iterator* self, std.ms._Node* _Pnode, std.lp* _Plist)
+	internal static unsafe std.wstring_map.const_iterator* Construct(std.wstring_map.const_iterator* self, std.wstring_map_nod._Node* _Pnode, std.wstring_map* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -879,27 +879,27 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* Increment(std.lp.const_iterator* self)
+	internal static unsafe std.wstring_map.const_iterator* Increment(std.wstring_map.const_iterator* self)
 	{
 		NextNode(self);
 		return self;
 	}
-	internal static unsafe std.nb._Node** Prev(std.nb._Node* _Pnode)
+	internal static unsafe std.db_list_nod._Node** Prev(std.db_list_nod._Node* _Pnode)
 	{
-		return (std.nb._Node**)((byte*)_Pnode + 4);
+		return (std.db_list_nod._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe db* Value(std.nb._Node* _Pnode)
+	internal static unsafe CStdStringW* Value(std.db_list_nod._Node* _Pnode)
 	{
-		return (db*)((byte*)_Pnode + 8);
+		return (CStdStringW*)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.nq* self, std.nb._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.db_list_node_allocator* self, std.db_list_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void Destroy(std.nr* self, std.nb._Node** _Ptr)
+	internal static unsafe void Destroy(std.db_list_nodeptr_allocator* self, std.db_list_nod._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.ma.mb* Construct(std.ma.mb* self, std.nb._Node* _Pnode, std.ma* _Plist)
+	internal static unsafe std.db_list.const_iterator* Construct(std.db_list.const_iterator* self, std.db_list_nod._Node* _Pnode, std.db_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -908,22 +908,22 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.nc._Node** Prev(std.nc._Node* _Pnode)
+	internal static unsafe std.criteria_list_nod._Node** Prev(std.criteria_list_nod._Node* _Pnode)
 	{
-		return (std.nc._Node**)((byte*)_Pnode + 4);
+		return (std.criteria_list_nod._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe Criteria** Value(std.nc._Node* _Pnode)
+	internal static unsafe Criteria** Value(std.criteria_list_nod._Node* _Pnode)
 	{
 		return (Criteria**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.ns* self, std.nc._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.criteria_list_node_allocator* self, std.criteria_list_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void Destroy(std.nt* self, std.nc._Node** _Ptr)
+	internal static unsafe void Destroy(std.criteria_list_nodeptr_allocator* self, std.criteria_list_nod._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.md.me* Construct(std.md.me* self, std.nc._Node* _Pnode, std.md* _Plist)
+	internal static unsafe std.criteria_list.const_iterator* Construct(std.criteria_list.const_iterator* self, std.criteria_list_nod._Node* _Pnode, std.criteria_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;
@@ -932,22 +932,22 @@ internal partial class Module1
 		*(int*)self = (int)_Plist;
 		return self;
 	}
-	internal static unsafe std.nd._Node** Prev(std.nd._Node* _Pnode)
+	internal static unsafe std.insert_item_list_nod._Node** Prev(std.insert_item_list_nod._Node* _Pnode)
 	{
-		return (std.nd._Node**)((byte*)_Pnode + 4);
+		return (std.insert_item_list_nod._Node**)((byte*)_Pnode + 4);
 	}
-	internal static unsafe InsertItem** Value(std.nd._Node* _Pnode)
+	internal static unsafe InsertItem** Value(std.insert_item_list_nod._Node* _Pnode)
 	{
 		return (InsertItem**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.nu* self, std.nd._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.insert_item_list_node_allocator* self, std.insert_item_list_nod._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
-	internal static unsafe void Destroy(std.nv* self, std.nd._Node** _Ptr)
+	internal static unsafe void Destroy(std.insert_item_list_nodeptr_allocator* self, std.insert_item_list_nod._Node** _Ptr)
 	{
 	}
-	internal static unsafe std.mg.mh* Construct(std.mg.mh* self, std.nd._Node* _Pnode, std.mg* _Plist)
+	internal static unsafe std.insert_item_list.const_iterator* Construct(std.insert_item_list.const_iterator* self, std.insert_item_list_nod._Node* _Pnode, std.insert_item_list* _Plist)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = (int)_Pnode;

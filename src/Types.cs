@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 // The program's own classes, as empty native layouts; Module1 reaches their fields by byte offset.
 [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 28)]
 internal struct VolumeInfo { }
-[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct db { }
 [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct JuicerApp { }
 [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 196)]

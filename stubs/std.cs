@@ -1,5 +1,5 @@
-// Stand-in for the MSVC standard library types that Module1 names: std::wstring (cj), the trees
-// lo and lp, the lists ma, md and mg, their nodes, iterators and allocator helpers, and the tags.
+// Stand-in for the MSVC standard library types that Module1 names: std::wstring, the two maps, the
+// three lists, their nodes, iterators and allocator helpers, and the tags.
 // They are empty native layouts; the code reaches their fields by byte offset.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -24,81 +24,82 @@ namespace std
 	internal struct random_access_iterator_tag { }
 	// Checked iterator: the element pointer at offset 4.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct bw { }
+	internal struct checked_array_iterator { }
 	// std::wstring: the UTF-16 block's address at 0 (0 when empty), the length at 4.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct cj { }
+	internal struct wstring { }
 	// map<uint, SqlDbConnection*>: head node at 4, count at 8. Iterators: owner at 0, node at 4.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct lo
+	internal struct connection_map
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
 		internal struct iterator { }
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
 		internal struct const_iterator { }
 	}
-	// map keyed by wstring, laid out as lo.
+	// map keyed by wstring, laid out as connection_map.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct lp
+	internal struct wstring_map
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
 		internal struct iterator { }
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
 		internal struct const_iterator { }
 	}
-	// list<db>, list<Criteria*>, list<InsertItem*>: head node at 4, count at 8.
+	// list<CStdStringW>, list<Criteria*>, list<InsertItem*>: head node at 4, count at 8.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ma
+	internal struct db_list
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct mb { }
+		internal struct const_iterator { }
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct mc { }
+		internal struct iterator { }
 	}
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct md
+	internal struct criteria_list
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct me { }
+		internal struct const_iterator { }
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct mf { }
+		internal struct iterator { }
 	}
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct mg
+	internal struct insert_item_list
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct mh { }
+		internal struct const_iterator { }
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-		internal struct mi { }
+		internal struct iterator { }
 	}
-	// Tree nodes: left 0, parent 4, right 8, value 12; mt's colour at 20 and isnil at 21, ms's at 44 and 45.
+	// Tree nodes: left 0, parent 4, right 8, value 12; connection_map_nod's colour at 20 and
+	// isnil at 21, wstring_map_nod's at 44 and 45.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct mt
+	internal struct connection_map_nod
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 24)]
 		internal struct _Node { }
 	}
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ms
+	internal struct wstring_map_nod
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 48)]
 		internal struct _Node { }
 	}
 	// List nodes: next 0, prev 4, value 8.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nb
+	internal struct db_list_nod
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 36)]
 		internal struct _Node { }
 	}
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nc
+	internal struct criteria_list_nod
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node { }
 	}
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nd
+	internal struct insert_item_list_nod
 	{
 		[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node { }
@@ -117,10 +118,10 @@ namespace std
 	}
 	// pair<uint, SqlDbConnection*>: key 0, connection 4.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct mk { }
-	// lp's value: a wstring, then a word.
+	internal struct connection_pair { }
+	// wstring_map's value: a wstring, then a word.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct ml { }
+	internal struct wstring_pair { }
 	// Iterator bases, a word each.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ne { }
@@ -140,35 +141,35 @@ namespace std
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct go { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct lq { }
+	internal struct wstring_less { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct lr { }
+	internal struct uint_less { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct mm { }
+	internal struct wstring_map_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct mu { }
+	internal struct connection_map_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ni { }
+	internal struct wstring_map_val { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nj { }
+	internal struct wstring_map_node_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nk { }
+	internal struct wstring_map_nodeptr_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nm { }
+	internal struct connection_map_val { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct no { }
+	internal struct connection_map_node_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct np { }
+	internal struct connection_map_nodeptr_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nq { }
+	internal struct db_list_node_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nr { }
+	internal struct db_list_nodeptr_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct ns { }
+	internal struct criteria_list_node_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nt { }
+	internal struct criteria_list_nodeptr_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nu { }
+	internal struct insert_item_list_node_allocator { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal struct nv { }
+	internal struct insert_item_list_nodeptr_allocator { }
 }

@@ -1,5 +1,5 @@
 // Stand-in for MSVC's tree and list members that Module1 calls: iterator steps, lower and upper
-// bound, the clear of list<db> and the teardown of the pointer lists, over the layouts of std.cs.
+// bound, the clear of list<CStdStringW> and the teardown of the pointer lists, over the layouts of std.cs.
 internal partial class Module1
 {
 	/// <summary>
@@ -40,17 +40,17 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		iterator[1] = (int)node;
 	}
-	internal static unsafe std.lo.const_iterator* NextNode(std.lo.const_iterator* self)
+	internal static unsafe std.connection_map.const_iterator* NextNode(std.connection_map.const_iterator* self)
 	{
 		treeStep((int*)self, 21, true);
 		return self;
 	}
-	internal static unsafe std.lo.const_iterator* PreviousNode(std.lo.const_iterator* self)
+	internal static unsafe std.connection_map.const_iterator* PreviousNode(std.connection_map.const_iterator* self)
 	{
 		treeStep((int*)self, 21, false);
 		return self;
 	}
-	internal static unsafe std.lp.const_iterator* NextNode(std.lp.const_iterator* self)
+	internal static unsafe std.wstring_map.const_iterator* NextNode(std.wstring_map.const_iterator* self)
 	{
 		treeStep((int*)self, 45, true);
 		return self;
@@ -59,41 +59,41 @@ internal partial class Module1
 	/// The first node that Less does not place before the key (lower bound), or the first node that
 	/// the key is placed before (upper bound); the head when there is none.
 	/// </summary>
-	private static unsafe std.mt._Node* treeBound(std.lo* self, uint* key, bool upper)
+	private static unsafe std.connection_map_nod._Node* treeBound(std.connection_map* self, uint* key, bool upper)
 	{
-		std.mt._Node* result = (std.mt._Node*)*(int*)((byte*)self + 4);
+		std.connection_map_nod._Node* result = (std.connection_map_nod._Node*)*(int*)((byte*)self + 4);
 		// From the root, at 4 of the head, down to a leaf.
-		std.mt._Node* node = (std.mt._Node*)*(int*)((byte*)result + 4);
+		std.connection_map_nod._Node* node = (std.connection_map_nod._Node*)*(int*)((byte*)result + 4);
 		while (*IsNil(node) == 0)
 		{
 			if (upper ? Less(null, key, Key(node)) : !Less(null, Key(node), key))
 			{
 				result = node;
-				node = (std.mt._Node*)*(int*)node;
+				node = (std.connection_map_nod._Node*)*(int*)node;
 			}
 			else
-				node = (std.mt._Node*)*(int*)((byte*)node + 8);
+				node = (std.connection_map_nod._Node*)*(int*)((byte*)node + 8);
 		}
 		return result;
 	}
-	internal static unsafe std.mt._Node* LowerBoundNode(std.lo* self, uint* key)
+	internal static unsafe std.connection_map_nod._Node* LowerBoundNode(std.connection_map* self, uint* key)
 	{
 		return treeBound(self, key, false);
 	}
-	internal static unsafe std.mt._Node* UpperBoundNode(std.lo* self, uint* key)
+	internal static unsafe std.connection_map_nod._Node* UpperBoundNode(std.connection_map* self, uint* key)
 	{
 		return treeBound(self, key, true);
 	}
-	internal static unsafe void Clear(std.ma* self)
+	internal static unsafe void Clear(std.db_list* self)
 	{
 		int head = *(int*)((byte*)self + 4);
 		if (head == 0)
 			return;
-		std.nb._Node* node = (std.nb._Node*)*(int*)head;
+		std.db_list_nod._Node* node = (std.db_list_nod._Node*)*(int*)head;
 		while ((int)node != head)
 		{
-			std.nb._Node* next = (std.nb._Node*)*(int*)node;
-			Destruct((std.cj*)Value(node));
+			std.db_list_nod._Node* next = (std.db_list_nod._Node*)*(int*)node;
+			Destruct((std.wstring*)Value(node));
 			Deallocate(null, node, 1U);
 			node = next;
 		}
@@ -102,7 +102,7 @@ internal partial class Module1
 		*(int*)(head + 4) = head;
 		*(int*)((byte*)self + 8) = 0;
 	}
-	internal static unsafe void Tidy(std.md* self)
+	internal static unsafe void Tidy(std.criteria_list* self)
 	{
 		int head = *(int*)((byte*)self + 4);
 		if (head != 0)
@@ -110,7 +110,7 @@ internal partial class Module1
 			for (int node = *(int*)head, next; node != head; node = next)
 			{
 				next = *(int*)node;
-				Deallocate(null, (std.nc._Node*)node, 1U);
+				Deallocate(null, (std.criteria_list_nod._Node*)node, 1U);
 			}
 			delete((void*)head);
 		}
@@ -120,8 +120,8 @@ internal partial class Module1
 	/// <summary>
 	/// list&lt;InsertItem*&gt; is laid out as list&lt;Criteria*&gt;.
 	/// </summary>
-	internal static unsafe void Tidy(std.mg* self)
+	internal static unsafe void Tidy(std.insert_item_list* self)
 	{
-		Tidy((std.md*)self);
+		Tidy((std.criteria_list*)self);
 	}
 }

@@ -5,19 +5,19 @@ using static Memory;
 public unsafe class MapListTests
 {
 	// The connection map holds the keys 10, 20 and 30.
-	private static std.lo* Connections(out byte*[] nodes)
+	private static std.connection_map* Connections(out byte*[] nodes)
 	{
 		byte* map = Tree(24U, 21, out nodes);
 		for (int i = 0; i < 3; i++)
 			*(uint*)(nodes[i] + 12) = (uint)(10 * i + 10);
-		return (std.lo*)map;
+		return (std.connection_map*)map;
 	}
 
 	[Fact]
 	public void LowerAndUpperBound()
 	{
-		std.lo* map = Connections(out byte*[] nodes);
-		std.lo.iterator it;
+		std.connection_map* map = Connections(out byte*[] nodes);
+		std.connection_map.iterator it;
 		uint key = 20U;
 		Assert.True(Module1.LowerBound(map, &it, &key) == &it);
 		Assert.Equal((int)map, Word(&it, 0));
@@ -39,17 +39,17 @@ public unsafe class MapListTests
 	[Fact]
 	public void WalksForwardToEndAndBackFromEnd()
 	{
-		std.lo* map = Connections(out byte*[] nodes);
-		std.lo.iterator* it = Module1.Construct((std.lo.iterator*)Module1.@new(8U), (std.mt._Node*)nodes[0], map);
-		std.lo.iterator* end = Module1.End(map, (std.lo.iterator*)Module1.@new(8U));
+		std.connection_map* map = Connections(out byte*[] nodes);
+		std.connection_map.iterator* it = Module1.Construct((std.connection_map.iterator*)Module1.@new(8U), (std.connection_map_nod._Node*)nodes[0], map);
+		std.connection_map.iterator* end = Module1.End(map, (std.connection_map.iterator*)Module1.@new(8U));
 		foreach (byte* node in new[] { nodes[1], nodes[2] })
 		{
 			Module1.Increment(it);
 			Assert.Equal((int)node, Word(it, 4));
-			Assert.True(Module1.NotEqual((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+			Assert.True(Module1.NotEqual((std.connection_map.const_iterator*)it, (std.connection_map.const_iterator*)end));
 		}
 		Module1.Increment(it);
-		Assert.True(Module1.Equal((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
+		Assert.True(Module1.Equal((std.connection_map.const_iterator*)it, (std.connection_map.const_iterator*)end));
 		Assert.Throws<InvalidOperationException>(() => Module1.Increment(it));
 		foreach (byte* node in new[] { nodes[2], nodes[1], nodes[0] })
 		{
@@ -62,45 +62,45 @@ public unsafe class MapListTests
 	[Fact]
 	public void IteratorsWithoutOrOfAnotherOwnerAreInvalid()
 	{
-		std.lo* map = Connections(out byte*[] nodes);
-		std.lo* other = Connections(out _);
-		std.lo.iterator* end = Module1.End(map, (std.lo.iterator*)Module1.@new(8U));
-		std.lo.iterator* it = Module1.End(other, (std.lo.iterator*)Module1.@new(8U));
-		std.lo.iterator* loose = Module1.Construct((std.lo.iterator*)Module1.@new(8U));
-		Assert.Throws<InvalidOperationException>(() => Module1.Equal((std.lo.const_iterator*)it, (std.lo.const_iterator*)end));
-		Assert.Throws<InvalidOperationException>(() => Module1.NotEqual((std.lo.const_iterator*)loose, (std.lo.const_iterator*)end));
+		std.connection_map* map = Connections(out byte*[] nodes);
+		std.connection_map* other = Connections(out _);
+		std.connection_map.iterator* end = Module1.End(map, (std.connection_map.iterator*)Module1.@new(8U));
+		std.connection_map.iterator* it = Module1.End(other, (std.connection_map.iterator*)Module1.@new(8U));
+		std.connection_map.iterator* loose = Module1.Construct((std.connection_map.iterator*)Module1.@new(8U));
+		Assert.Throws<InvalidOperationException>(() => Module1.Equal((std.connection_map.const_iterator*)it, (std.connection_map.const_iterator*)end));
+		Assert.Throws<InvalidOperationException>(() => Module1.NotEqual((std.connection_map.const_iterator*)loose, (std.connection_map.const_iterator*)end));
 		Assert.Throws<InvalidOperationException>(() => Module1.Increment(loose));
-		Assert.Throws<InvalidOperationException>(() => Module1.Construct(loose, (std.mt._Node*)nodes[0], null));
+		Assert.Throws<InvalidOperationException>(() => Module1.Construct(loose, (std.connection_map_nod._Node*)nodes[0], null));
 	}
 
 	[Fact]
 	public void ConnectionMapTeardownFreesEveryNode()
 	{
-		std.lo* map = Connections(out byte*[] nodes);
-		Module1.EraseSubtree(map, (std.mt._Node*)nodes[1]);
+		std.connection_map* map = Connections(out byte*[] nodes);
+		Module1.EraseSubtree(map, (std.connection_map_nod._Node*)nodes[1]);
 		Assert.True(Freed(24U, nodes));
 	}
 
 	[Fact]
 	public void NameMapWalksInOrderAndTearsDownItsKeys()
 	{
-		std.lp* map = (std.lp*)Tree(48U, 45, out byte*[] nodes);
+		std.wstring_map* map = (std.wstring_map*)Tree(48U, 45, out byte*[] nodes);
 		byte*[] keys = new byte*[3];
 		for (int i = 0; i < 3; i++)
 		{
 			fixed (char* text = "key" + i)
-				Module1.ssasn((std.cj*)(nodes[i] + 12), text);
+				Module1.ssasn((std.wstring*)(nodes[i] + 12), text);
 			keys[i] = (byte*)Word(nodes[i], 12);
 		}
-		std.lp.iterator it;
-		Module1.Construct(&it, (std.ms._Node*)nodes[0], map);
+		std.wstring_map.iterator it;
+		Module1.Construct(&it, (std.wstring_map_nod._Node*)nodes[0], map);
 		Module1.Increment(&it);
 		Assert.Equal((int)nodes[1], Word(&it, 4));
 		Module1.Increment(&it);
 		Assert.Equal((int)nodes[2], Word(&it, 4));
 		Module1.Increment(&it);
 		Assert.Equal(Word(map, 4), Word(&it, 4));
-		Module1.EraseSubtree(map, (std.ms._Node*)nodes[1]);
+		Module1.EraseSubtree(map, (std.wstring_map_nod._Node*)nodes[1]);
 		Assert.True(Freed(48U, nodes));
 		Assert.True(Freed(10U, keys));
 	}
@@ -108,11 +108,11 @@ public unsafe class MapListTests
 	[Fact]
 	public void StringListClearTearsDownValuesAndFreesTheHead()
 	{
-		std.ma* list = (std.ma*)List(36U, 2, out byte*[] blocks);
+		std.db_list* list = (std.db_list*)List(36U, 2, out byte*[] blocks);
 		fixed (char* text = "disk")
 		{
-			Module1.Assign((db*)(blocks[0] + 8), text);
-			Module1.Assign((db*)(blocks[1] + 8), text);
+			Module1.Assign((CStdStringW*)(blocks[0] + 8), text);
+			Module1.Assign((CStdStringW*)(blocks[1] + 8), text);
 		}
 		byte*[] values = { (byte*)Word(blocks[0], 8), (byte*)Word(blocks[1], 8) };
 		Module1.Destruct(list);
@@ -125,18 +125,18 @@ public unsafe class MapListTests
 	[Fact]
 	public void PointerListsCountCompareAndTearDown()
 	{
-		std.md* criteria = (std.md*)List(12U, 2, out byte*[] criteriaBlocks);
+		std.criteria_list* criteria = (std.criteria_list*)List(12U, 2, out byte*[] criteriaBlocks);
 		Assert.Equal(2U, Module1.Size(criteria));
-		std.md.me first, again;
-		Module1.Construct(&first, (std.nc._Node*)criteriaBlocks[0], criteria);
-		Module1.Construct(&again, (std.nc._Node*)criteriaBlocks[0], criteria);
+		std.criteria_list.const_iterator first, again;
+		Module1.Construct(&first, (std.criteria_list_nod._Node*)criteriaBlocks[0], criteria);
+		Module1.Construct(&again, (std.criteria_list_nod._Node*)criteriaBlocks[0], criteria);
 		Assert.True(Module1.Equal(&first, &again));
 		Assert.False(Module1.NotEqual(&first, &again));
 		Module1.Destruct(criteria);
 		Assert.Equal(0, Word(criteria, 4));
 		Assert.Equal(0, Word(criteria, 8));
 		Assert.True(Freed(12U, criteriaBlocks));
-		std.mg* items = (std.mg*)List(12U, 1, out byte*[] itemBlocks);
+		std.insert_item_list* items = (std.insert_item_list*)List(12U, 1, out byte*[] itemBlocks);
 		Module1.Destruct(items);
 		Assert.Equal(0, Word(items, 4));
 		Assert.True(Freed(12U, itemBlocks));

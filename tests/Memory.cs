@@ -10,7 +10,7 @@ internal static unsafe class Memory
 {
 	internal static int Word(void* block, int offset) => *(int*)((byte*)block + offset);
 	internal static void SetWord(void* block, int offset, void* value) => *(int*)((byte*)block + offset) = (int)value;
-	/// <summary>The text of a std::wstring (db) or a juce.String.</summary>
+	/// <summary>The text of a std::wstring (CStdStringW) or a juce.String.</summary>
 	internal static string Text(void* str) => new string((char*)Word(str, 0));
 	/// <summary>
 	/// A map (head at 4, count at 8) of three nodes: a root whose left and right are leaves.

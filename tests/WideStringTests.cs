@@ -3,9 +3,9 @@ using static Memory;
 
 public unsafe class WideStringTests
 {
-	private static db* Db(string text)
+	private static CStdStringW* Db(string text)
 	{
-		db* str = (db*)Module1.@new(28U);
+		CStdStringW* str = (CStdStringW*)Module1.@new(28U);
 		fixed (char* chars = text)
 			Module1.Assign(str, chars);
 		return str;
@@ -14,7 +14,7 @@ public unsafe class WideStringTests
 	[Fact]
 	public void AssignsFromTextEmptyTextAndNull()
 	{
-		db* str = Db("volume");
+		CStdStringW* str = Db("volume");
 		Assert.Equal("volume", Text(str));
 		Assert.Equal(6, Module1.Length(str));
 		fixed (char* empty = "")
@@ -29,12 +29,12 @@ public unsafe class WideStringTests
 	[Fact]
 	public void AppendsAnotherStringAndItself()
 	{
-		db* str = Db("ab");
-		db* other = Db("cd");
+		CStdStringW* str = Db("ab");
+		CStdStringW* other = Db("cd");
 		Assert.True(Module1.Append(str, other) == str);
 		Assert.Equal("abcd", Text(str));
 		Assert.Equal("cd", Text(other));
-		Module1.ssadd((std.cj*)str, (std.cj*)str);
+		Module1.ssadd((std.wstring*)str, (std.wstring*)str);
 		Assert.Equal("abcdabcd", Text(str));
 		Assert.Equal(8, Module1.Length(str));
 	}
@@ -42,7 +42,7 @@ public unsafe class WideStringTests
 	[Fact]
 	public void DeleteClampsTheIndexAndTheCount()
 	{
-		db* str = Db("abcdef");
+		CStdStringW* str = Db("abcdef");
 		Assert.Equal(4, Module1.Erase(str, 1, 2));
 		Assert.Equal("adef", Text(str));
 		Assert.Equal(3, Module1.Erase(str, -5, 1));
