@@ -24,11 +24,11 @@ internal partial class Module1
 	}
 	internal static unsafe std.go* Construct(std.go* self, std.fz* other)
 	{
-		return (std.go*)self;
+		return self;
 	}
 	internal static unsafe std.gn* Construct(std.gn* self, std.fz* other)
 	{
-		return (std.gn*)self;
+		return self;
 	}
 	internal static unsafe void Destroy(std.gl._Node* _Ptr)
 	{
@@ -48,14 +48,13 @@ internal partial class Module1
 	}
 	internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, VolumeInfo** first, VolumeInfo** last)
 	{
-		return (std.random_access_iterator_tag*)tag;
+		return tag;
 	}
 	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(VolumeInfo** first, VolumeInfo** last)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return tag;
+		return default;
 	}
-	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag _IterCategory, std._Nonscalar_ptr_iterator_tag _PtrCategory, std._Range_checked_iterator_tag _RangeCheck)
 	{
 		// The byte span is divided by 28 and multiplied back, so the result is a whole number of
 		// 28-byte elements past _Dest. For example, three elements span 84 bytes, so the result is
@@ -103,15 +102,13 @@ internal partial class Module1
 	}
 	internal static unsafe std._Undefined_move_tag MoveCategory(VolumeInfo** it)
 	{
-		std._Undefined_move_tag tag = default(std._Undefined_move_tag);
-		return tag;
+		return default;
 	}
 	internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(int** first, int** last)
 	{
-		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-		return tag;
+		return default;
 	}
-	internal static unsafe void DestroyRange(int* _First, int* _Last, std.fo* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyRange(int* _First, int* _Last, std.fo* _Al, std._Scalar_ptr_iterator_tag _PtrCategory)
 	{
 	}
 	/// <summary>
@@ -129,10 +126,9 @@ internal partial class Module1
 	}
 	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.checked_array_iterator* first, VolumeInfo** last)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return tag;
+		return default;
 	}
-	internal static unsafe VolumeInfo* CheckedBase(VolumeInfo** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe VolumeInfo* CheckedBase(VolumeInfo** _It, std._Unchanged_checked_iterator_base_type_tag _BaseType)
 	{
 		return (VolumeInfo*)*(int*)_It;
 	}
@@ -140,7 +136,7 @@ internal partial class Module1
 	/// This is the forward copy of 28-byte elements without the offset trick. It returns one past
 	/// the last element written, or _Dest unchanged when the range is empty.
 	/// </summary>
-	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* Copy(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag _IterCategory, std._Nonscalar_ptr_iterator_tag _PtrCategory, std._Range_checked_iterator_tag _RangeCheck)
 	{
 		if (_First != _Last)
 		{
@@ -155,7 +151,7 @@ internal partial class Module1
 		}
 		return _Dest;
 	}
-	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.random_access_iterator_tag _IterCategory, std._Nonscalar_ptr_iterator_tag _PtrCategory, std._Range_checked_iterator_tag _RangeCheck)
 	{
 		// This is the backward form: _Dest is the end of the target, and the result is its start.
 		// For example, 56 bytes of source gives _Dest - 56.
@@ -179,11 +175,11 @@ internal partial class Module1
 		}
 		return begin;
 	}
-	internal static unsafe VolumeInfo* CheckedBase(std.checked_array_iterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe VolumeInfo* CheckedBase(std.checked_array_iterator* _It, std._Different_checked_iterator_base_type_tag _BaseType)
 	{
 		return (VolumeInfo*)*(int*)((byte*)_It + 4);
 	}
-	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe VolumeInfo* CopyBackward(VolumeInfo* _First, VolumeInfo* _Last, VolumeInfo* _Dest, std.forward_iterator_tag _IterCategory, std._Nonscalar_ptr_iterator_tag _PtrCategory, std._Range_checked_iterator_tag _RangeCheck)
 	{
 		if (_First != _Last)
 		{
@@ -245,7 +241,7 @@ internal partial class Module1
 		finally
 		{
 			if (!lookAndFeelCreated)
-				JuceFree((void*)memory);
+				JuceFree(memory);
 		}
 		*(int*)((byte*)self + 28) = (int)lookAndFeel;
 		SetDefaultLookAndFeel((juce.LookAndFeel*)lookAndFeel);
@@ -262,7 +258,7 @@ internal partial class Module1
 		finally
 		{
 			if (!checkCreated)
-				delete((void*)checkMemory);
+				delete(checkMemory);
 		}
 		*(int*)((byte*)self + 24) = (int)check;
 		Quit();
@@ -273,8 +269,8 @@ internal partial class Module1
 		// returned pointer must not be dereferenced after that.
 		Destruct(self);
 		if ((flags & 1U) != 0U)
-			delete((void*)self);
-		return (void*)self;
+			delete(self);
+		return self;
 	}
 	internal static unsafe void Shutdown(JuicerApp* self)
 	{
@@ -311,7 +307,7 @@ internal partial class Module1
 			finally
 			{
 				if (!created)
-					delete((void*)memory);
+					delete(memory);
 			}
 			databasefunc = instance;
 		}
@@ -321,8 +317,8 @@ internal partial class Module1
 	{
 		Destruct(self);
 		if ((flags & 1U) != 0U)
-			delete((void*)self);
-		return (void*)self;
+			delete(self);
+		return self;
 	}
 	internal static unsafe CStdStringW* Append(CStdStringW* self, CStdStringW* str)
 	{
@@ -492,11 +488,10 @@ internal partial class Module1
 				// loop, so recursion depth grows only along the offset-8 side.
 				EraseSubtree(self, (std.wstring_map_nod._Node*)*(int*)((byte*)node + 8));
 				node = (std.wstring_map_nod._Node*)*(int*)node;
-				std.wstring_pair* value = (std.wstring_pair*)((byte*)_Rootnode + 12);
 				// The value at offset 12 is torn down before its node is freed. The next node is
 				// read first because the current one is deleted.
-				Destruct((std.wstring*)value);
-				delete((void*)_Rootnode);
+				Destruct((std.wstring*)((byte*)_Rootnode + 12));
+				delete(_Rootnode);
 				_Rootnode = node;
 			}
 			while (*(sbyte*)((byte*)node + 45) == 0);
@@ -518,7 +513,7 @@ internal partial class Module1
 	}
 	internal static unsafe std.wstring_map_allocator* Construct(std.wstring_map_allocator* self)
 	{
-		return (std.wstring_map_allocator*)self;
+		return self;
 	}
 	internal static unsafe uint* Key(std.connection_map_nod._Node* _Pnode)
 	{
@@ -547,7 +542,7 @@ internal partial class Module1
 			{
 				EraseSubtree(self, (std.connection_map_nod._Node*)*(int*)((byte*)node + 8));
 				node = (std.connection_map_nod._Node*)*(int*)node;
-				delete((void*)_Rootnode);
+				delete(_Rootnode);
 				_Rootnode = node;
 			}
 			while (*(sbyte*)((byte*)node + 21) == 0);
@@ -567,7 +562,7 @@ internal partial class Module1
 	}
 	internal static unsafe std.connection_map_allocator* Construct(std.connection_map_allocator* self)
 	{
-		return (std.connection_map_allocator*)self;
+		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool Less(std.uint_less* self, uint* _Left, uint* _Right)
@@ -760,17 +755,16 @@ internal partial class Module1
 	}
 	internal static unsafe std.wstring_map_val* Construct(std.wstring_map_val* self, std.wstring_less* _Parg, std.wstring_map_allocator* _Al)
 	{
-		std.wstring_less arg = *_Parg;
-		return (std.wstring_map_val*)self;
+		return self;
 	}
 	[SpecialName]
 	internal static unsafe std.wstring_map_allocator* Construct(std.wstring_map_allocator* self, std.wstring_map_allocator* other)
 	{
-		return (std.wstring_map_allocator*)self;
+		return self;
 	}
-	internal static unsafe void Deallocate(std.wstring_map_node_allocator* self, std.wstring_map_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.wstring_map_node_allocator* self, std.wstring_map_nod._Node* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	/// <summary>
 	/// This only tears down the value at offset 12. The node memory is freed separately, and this
@@ -778,8 +772,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void Destroy(std.wstring_map_node_allocator* self, std.wstring_map_nod._Node* _Ptr)
 	{
-		std.wstring_pair* value = (std.wstring_pair*)((byte*)_Ptr + 12);
-		Destruct((std.wstring*)value);
+		Destruct((std.wstring*)((byte*)_Ptr + 12));
 	}
 	internal static unsafe void Destroy(std.wstring_map_nodeptr_allocator* self, std.wstring_map_nod._Node** _Ptr)
 	{
@@ -823,7 +816,6 @@ internal partial class Module1
 	}
 	internal static unsafe std.connection_map_val* Construct(std.connection_map_val* self, std.uint_less* _Parg, std.connection_map_allocator* _Al)
 	{
-		std.uint_less arg = *_Parg;
 		return self;
 	}
 	internal static unsafe uint* Key(std.connection_pair* _Val)
@@ -833,11 +825,11 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe std.connection_map_allocator* Construct(std.connection_map_allocator* self, std.connection_map_allocator* other)
 	{
-		return (std.connection_map_allocator*)self;
+		return self;
 	}
-	internal static unsafe void Deallocate(std.connection_map_node_allocator* self, std.connection_map_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.connection_map_node_allocator* self, std.connection_map_nod._Node* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal static unsafe void Destroy(std.connection_map_node_allocator* self, std.connection_map_nod._Node* _Ptr)
 	{
@@ -892,9 +884,9 @@ internal partial class Module1
 	{
 		return (CStdStringW*)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.db_list_node_allocator* self, std.db_list_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.db_list_node_allocator* self, std.db_list_nod._Node* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal static unsafe void Destroy(std.db_list_nodeptr_allocator* self, std.db_list_nod._Node** _Ptr)
 	{
@@ -916,9 +908,9 @@ internal partial class Module1
 	{
 		return (Criteria**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.criteria_list_node_allocator* self, std.criteria_list_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.criteria_list_node_allocator* self, std.criteria_list_nod._Node* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal static unsafe void Destroy(std.criteria_list_nodeptr_allocator* self, std.criteria_list_nod._Node** _Ptr)
 	{
@@ -940,9 +932,9 @@ internal partial class Module1
 	{
 		return (InsertItem**)((byte*)_Pnode + 8);
 	}
-	internal static unsafe void Deallocate(std.insert_item_list_node_allocator* self, std.insert_item_list_nod._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.insert_item_list_node_allocator* self, std.insert_item_list_nod._Node* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal static unsafe void Destroy(std.insert_item_list_nodeptr_allocator* self, std.insert_item_list_nod._Node** _Ptr)
 	{

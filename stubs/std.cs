@@ -119,9 +119,6 @@ namespace std
 	// pair<uint, SqlDbConnection*>: key 0, connection 4.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct connection_pair { }
-	// wstring_map's value: a wstring, then a word.
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct wstring_pair { }
 	// Iterator bases, a word each.
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ne { }
